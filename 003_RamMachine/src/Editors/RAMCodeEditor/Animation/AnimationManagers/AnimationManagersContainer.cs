@@ -26,17 +26,17 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
             {
                 switch (command)
                 {
-                    case RAMCommands.Load:
+                    case RAMCommands.READ:
                         return new ReadAnimationManager(m_AnimationHelper);
-                    case RAMCommands.Store:
+                    case RAMCommands.WRITE:
                         return new WriteAnimationManager(m_AnimationHelper);
                     case RAMCommands.Add:
                     case RAMCommands.Subtract:
                     case RAMCommands.Multiply:
                     case RAMCommands.IntegerDivide:
-                    case RAMCommands.RemainderAfterDivision:
+                    case RAMCommands.LOAD:
                         return new ArithmeticalAnimationManager(m_AnimationHelper);
-                    case RAMCommands.Allocate:
+                    case RAMCommands.STORE:
                         return new StoreAnimationManager(m_AnimationHelper);
                     case RAMCommands.Jump:
                         return new JumpAnimationManager(m_AnimationHelper);

@@ -1,0 +1,10 @@
+namespace RamMachine.Controls.Helpers.Integration
+{
+	/// <summary>
+	/// MemoGrid.cs imports this namespace without using anything from it; a namespace with no
+	/// type is not emitted, so this one type keeps it in existence.
+	/// </summary>
+	internal static class ControlsHelpersIntegrationNamespace
+	{
+	}
+}

@@ -1,0 +1,192 @@
+// Stand-in for the Infragistics WinForms library: a small working replacement built on System.Windows.Forms,
+// holding only the types and members that this project's files call.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	/// <summary>The DataGridView that shows an UltraGrid's rows; the grid drives it.</summary>
+	internal class GridView : DataGridView
+	{
+		private readonly UltraGrid m_Owner;
+
+		public GridView(UltraGrid owner)
+		{
+			m_Owner = owner;
+			DoubleBuffered = true;
+		}
+
+		public UltraGrid Owner
+		{
+			get { return m_Owner; }
+		}
+	}
+
+	/// <summary>A column of the GridView; its cells edit with a text box, or a combo box when the grid column has a ValueList.</summary>
+	internal class GridViewColumn : DataGridViewColumn
+	{
+		public GridViewColumn()
+			: base(new GridViewCell())
+		{
+			SortMode = DataGridViewColumnSortMode.NotSortable;
+		}
+	}
+
+	internal class GridViewCell : DataGridViewTextBoxCell
+	{
+		private ValueList DropDownList
+		{
+			get
+			{
+				GridView view = DataGridView as GridView;
+				if( view == null || ColumnIndex < 0 ) {
+					return null;
+				}
+				UltraGridColumn column = view.Owner.ColumnAt(ColumnIndex);
+				return column == null ? null : column.ValueList;
+			}
+		}
+
+		public override Type EditType
+		{
+			get { return DropDownList != null ? typeof(DropDownEditingControl) : base.EditType; }
+		}
+
+		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+		{
+			DropDownEditingControl comboBox = DataGridView.EditingControl as DropDownEditingControl;
+			if( comboBox == null ) {
+				base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+				return;
+			}
+			comboBox.Fill(DropDownList);
+			comboBox.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+			comboBox.EditingControlFormattedValue = initialFormattedValue;
+			comboBox.EditingControlValueChanged = false;
+		}
+	}
+
+	/// <summary>Editing control of a drop-down cell: free text, with the column's ValueList to pick from.</summary>
+	internal class DropDownEditingControl : ComboBox, IDataGridViewEditingControl
+	{
+		private DataGridView m_DataGridView;
+		private int m_RowIndex;
+		private bool m_ValueChanged;
+
+		public DropDownEditingControl()
+		{
+			DropDownStyle = ComboBoxStyle.DropDown;
+			TabStop = false;
+		}
+
+		public void Fill(ValueList valueList)
+		{
+			BeginUpdate();
+			Items.Clear();
+			if( valueList != null ) {
+				foreach( ValueListItem item in valueList.ValueListItems ) {
+					Items.Add(item.DisplayText);
+				}
+				MaxDropDownItems = Math.Max(1, Math.Min(100, valueList.MaxDropDownItems));
+			}
+			EndUpdate();
+		}
+
+		public DataGridView EditingControlDataGridView
+		{
+			get { return m_DataGridView; }
+			set { m_DataGridView = value; }
+		}
+
+		public object EditingControlFormattedValue
+		{
+			get { return Text; }
+			set { Text = value as string ?? string.Empty; }
+		}
+
+		public int EditingControlRowIndex
+		{
+			get { return m_RowIndex; }
+			set { m_RowIndex = value; }
+		}
+
+		public bool EditingControlValueChanged
+		{
+			get { return m_ValueChanged; }
+			set { m_ValueChanged = value; }
+		}
+
+		public Cursor EditingPanelCursor
+		{
+			get { return Cursors.Default; }
+		}
+
+		public bool RepositionEditingControlOnValueChange
+		{
+			get { return false; }
+		}
+
+		public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
+		{
+			Font = dataGridViewCellStyle.Font;
+			ForeColor = dataGridViewCellStyle.ForeColor;
+			if( dataGridViewCellStyle.BackColor.A == 255 ) {
+				BackColor = dataGridViewCellStyle.BackColor;
+			}
+		}
+
+		public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
+		{
+			switch( keyData & Keys.KeyCode ) {
+				case Keys.Left:
+				case Keys.Right:
+				case Keys.Home:
+				case Keys.End:
+				case Keys.Delete:
+				case Keys.Back:
+				case Keys.F4:
+					return true;
+				case Keys.Up:
+				case Keys.Down:
+				case Keys.Enter:
+				case Keys.Escape:
+					return DroppedDown;
+			}
+			return !dataGridViewWantsInputKey;
+		}
+
+		public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context)
+		{
+			return Text;
+		}
+
+		public void PrepareEditingControlForEdit(bool selectAll)
+		{
+			if( selectAll ) {
+				SelectAll();
+			}
+			else {
+				SelectionStart = Text.Length;
+				SelectionLength = 0;
+			}
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if( !m_ValueChanged && m_DataGridView != null && m_DataGridView.EditingControl == this ) {
+				m_ValueChanged = true;
+				m_DataGridView.NotifyCurrentCellDirty(true);
+			}
+		}
+
+		protected override void OnSelectionChangeCommitted(EventArgs e)
+		{
+			if( SelectedItem != null ) {
+				Text = SelectedItem.ToString();
+			}
+			base.OnSelectionChangeCommitted(e);
+		}
+	}
+}

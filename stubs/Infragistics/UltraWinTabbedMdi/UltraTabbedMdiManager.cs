@@ -156,7 +156,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 		/// <summary>Gives the active MDI child its tab (the first time) and makes that tab the active one.</summary>
 		private void SelectActiveChild()
 		{
-			Form child = m_MdiParent.ActiveMdiChild;
+			SelectChild(m_MdiParent.ActiveMdiChild);
+		}
+
+		private void SelectChild(Form child)
+		{
 			if( child == null || child.IsDisposed || m_Closing.Contains(child) ) {
 				return;
 			}
@@ -244,10 +248,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 			if( m_ActiveTab == null && m_Tabs.Count > 0 ) {
 				m_Closing.Add(child);
 				Form next = m_MdiParent.ActiveMdiChild;
-				if( next == null || next == child || next.IsDisposed ) {
-					m_Tabs[m_Tabs.Count - 1].Form.Activate();
+				if( next == null || next == child || next.IsDisposed || FindTab(next) == null ) {
+					next = m_Tabs[m_Tabs.Count - 1].Form;
+					next.Activate();
 				}
-				SelectActiveChild();
+				SelectChild(next);
 				m_Closing.Remove(child);
 			}
 		}

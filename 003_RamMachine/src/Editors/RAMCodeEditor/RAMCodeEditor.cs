@@ -12,7 +12,7 @@ namespace RamMachine.Editors.RAMCodeEditor
 	/// <summary>
 	/// Represents user interface for RAM code execution
 	/// </summary>
-	public partial class RAMCodeEditor : Editors.RAMCodeEditor.RAMEditorBase
+	public partial class RAMCodeEditor : RAMEditorBase
 	{
 		#region Load form designer
 

@@ -14,7 +14,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
             m_ProcessorToMemoryPipeAnimation = new ProcessorToMemoryPipeAnimation(animationHelper, GetAnimationText);
         }
 
-        private Instruction.Read Instruction
+        private new RamMachine.Metadata.RAMElements.Instruction.Read Instruction
         {
             get { return m_Instruction as RamMachine.Metadata.RAMElements.Instruction.Read; }
         }

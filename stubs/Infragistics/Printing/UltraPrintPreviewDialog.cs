@@ -9,11 +9,7 @@ namespace Infragistics.Win.Printing
 	/// <summary>The print preview dialog (Document, ShowDialog), created in a form's component container.</summary>
 	public class UltraPrintPreviewDialog : PrintPreviewDialog
 	{
-		public UltraPrintPreviewDialog()
-		{
-		}
-
-		public UltraPrintPreviewDialog(IContainer container) : this()
+		public UltraPrintPreviewDialog(IContainer container)
 		{
 			if( container != null ) {
 				container.Add(this);

@@ -30,13 +30,9 @@ namespace Infragistics.Win.UltraWinDock
 		/// <summary>Raised after the user clicked a pane's caption button (closing the pane).</summary>
 		public event PaneButtonEventHandler AfterPaneButtonClick;
 
-		public UltraDockManager()
+		public UltraDockManager(IContainer container)
 		{
 			m_ControlPanes = new ControlPanesCollection(m_DockAreas);
-		}
-
-		public UltraDockManager(IContainer container) : this()
-		{
 			if( container != null ) {
 				container.Add(this);
 			}

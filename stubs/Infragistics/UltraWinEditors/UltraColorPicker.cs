@@ -20,8 +20,8 @@ namespace Infragistics.Win.UltraWinEditors
 		public UltraColorPicker()
 		{
 			m_Button = new Button();
-			m_Button.Text = "...";
 			m_Button.Width = 24;
+			m_Button.Paint += new PaintEventHandler(OnButtonPaint);
 			m_Button.Dock = DockStyle.Right;
 			m_Button.Click += new EventHandler(OnPickColor);
 
@@ -63,6 +63,12 @@ namespace Infragistics.Win.UltraWinEditors
 					Color = dialog.Color;
 				}
 			}
+		}
+
+		private void OnButtonPaint(object sender, PaintEventArgs e)
+		{
+			// Drawn here: a small button clips its own text away.
+			TextRenderer.DrawText(e.Graphics, "...", Font, m_Button.ClientRectangle, m_Button.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
 		}
 
 		private void OnSwatchPaint(object sender, PaintEventArgs e)

@@ -37,11 +37,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 		/// <summary>Raised after an MDI child has closed and its tab was removed.</summary>
 		public event MdiTabEventHandler TabClosed;
 
-		public UltraTabbedMdiManager()
-		{
-		}
-
-		public UltraTabbedMdiManager(IContainer container) : this()
+		public UltraTabbedMdiManager(IContainer container)
 		{
 			if( container != null ) {
 				container.Add(this);

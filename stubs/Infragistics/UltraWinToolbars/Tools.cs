@@ -131,12 +131,6 @@ namespace Infragistics.Win.UltraWinToolbars
 				return m_Tools;
 			}
 		}
-
-		/// <summary>The owning manager, for the tools of this menu.</summary>
-		internal UltraToolbarsManager OwnerManager
-		{
-			get { return Manager; }
-		}
 	}
 
 	/// <summary>Values shared by every instance of a tool.</summary>
@@ -366,7 +360,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				if( m_Toolbar != null ) {
 					return m_Toolbar.Manager;
 				}
-				return m_Popup == null ? null : m_Popup.OwnerManager;
+				return m_Popup == null ? null : m_Popup.Manager;
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			m_Tools = new ToolsCollection(this);
 		}
 
-		public string Key
+		internal string Key
 		{
 			get { return m_Key; }
 		}

@@ -26,13 +26,11 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			public readonly ToolBase Tool;
 			public readonly UltraToolbarsManager Manager;
-			public readonly bool InMenu;
 
-			public ItemBinding(ToolBase tool, UltraToolbarsManager manager, bool inMenu)
+			public ItemBinding(ToolBase tool, UltraToolbarsManager manager)
 			{
 				Tool = tool;
 				Manager = manager;
-				InMenu = inMenu;
 			}
 		}
 
@@ -100,14 +98,10 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// <summary>Raised for each click on a tool (menu item, toolbar button, context menu item, shortcut).</summary>
 		public event ToolClickEventHandler ToolClick;
 
-		public UltraToolbarsManager()
+		public UltraToolbarsManager(IContainer container)
 		{
 			m_Tools = new ToolsCollection(this);
 			m_Toolbars = new UltraToolbarsCollection(this);
-		}
-
-		public UltraToolbarsManager(IContainer container) : this()
-		{
 			if( container != null ) {
 				container.Add(this);
 			}
@@ -412,7 +406,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 				item.Click += new EventHandler(manager.OnItemClick);
 			}
-			item.Tag = new ItemBinding(entry.Tool, manager, inMenu);
+			item.Tag = new ItemBinding(entry.Tool, manager);
 			if( inMenu && topLevel ) {
 				item.DisplayStyle = ToolStripItemDisplayStyle.Text;
 			}

@@ -21,6 +21,48 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get { return m_Owner; }
 		}
+
+		/// <summary>
+		/// Scrolls the rows so that the given pixel offset is at the top, for a DataGridView that
+		/// (like Mono's) ignores FirstDisplayedScrollingRowIndex and scrolls only from its scroll
+		/// bar: the bar is put one wheel step away from the offset and a wheel turn brings it back.
+		/// </summary>
+		public void ScrollRowsTo(int offset)
+		{
+			ScrollBar bar = VerticalScrollBar;
+			int step = SystemInformation.MouseWheelScrollLines * bar.SmallChange;
+			offset = Math.Max(bar.Minimum, Math.Min(bar.Maximum, offset));
+			if( offset + step <= bar.Maximum ) {
+				bar.Value = offset + step;
+				OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+			}
+			else if( offset - step >= bar.Minimum ) {
+				bar.Value = offset - step;
+				OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+			}
+		}
+
+		private bool m_RowHeaderClickRaised;
+
+		protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			m_RowHeaderClickRaised = true;
+			base.OnRowHeaderMouseClick(e);
+		}
+
+		/// <summary>
+		/// A click on a row header raises RowHeaderMouseClick, also on a DataGridView (like Mono's)
+		/// that raises click events for cells and column headers only.
+		/// </summary>
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			m_RowHeaderClickRaised = false;
+			base.OnMouseClick(e);
+			HitTestInfo hit = HitTest(e.X, e.Y);
+			if( !m_RowHeaderClickRaised && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 ) {
+				OnRowHeaderMouseClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+			}
+		}
 	}
 
 	/// <summary>A column of the GridView; its cells edit with a text box, or a combo box when the grid column has a ValueList.</summary>

@@ -868,8 +868,9 @@ namespace Infragistics.Win.UltraWinGrid
 				if( m_Rows.Count == 0 || m_View.Rows.Count == 0 ) {
 					return -1;
 				}
-				int index = m_View.FirstDisplayedScrollingRowIndex;
-				return index < 0 ? 0 : index;
+				// Read from the scroll offset (rows are all RowPitch high): Mono's DataGridView keeps
+				// FirstDisplayedScrollingRowIndex as a plain value that its scrolling never changes.
+				return Math.Min(m_View.VerticalScrollingOffset / Math.Max(1, RowPitch), m_View.Rows.Count - 1);
 			}
 		}
 
@@ -918,6 +919,9 @@ namespace Infragistics.Win.UltraWinGrid
 			catch( InvalidOperationException ) {
 			}
 			catch( ArgumentOutOfRangeException ) {
+			}
+			if( FirstDisplayedIndex != index ) {
+				m_View.ScrollRowsTo(Math.Max(0, index) * RowPitch);
 			}
 			CheckScrolled();
 		}

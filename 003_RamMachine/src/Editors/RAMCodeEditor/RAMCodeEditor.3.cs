@@ -723,8 +723,9 @@ namespace RamMachine.Editors.RAMCodeEditor
 					return;
 				}
 
-				// If the user chooses "maximum speed", we get out of here
-				if (m_RunMode == RunModes.RunWithMaximumSpeed || m_RunMode == RunModes.RunWholeProgram)
+				// At "maximum speed" the worker thread runs the program, so we get out of here; every
+				// other run mode, the whole-program run included, is driven by this tick
+				if (m_RunMode == RunModes.RunWithMaximumSpeed)
 				{
 					animationTimer.Enabled = false;
 					return;

@@ -408,7 +408,7 @@ namespace RamMachine
 			{
 				// DRAGOVER FIRES REPEATEDLY AND REBUILDS THE LIST EACH TIME. WHEN NOTHING USABLE
 				// IS DRAGGED, THE EFFECT IS LEFT UNTOUCHED, SO THE DROP IS REFUSED.
-				e.Effect=System.Windows.Forms.DragDropEffects.Move;
+				e.Effect=System.Windows.Forms.DragDropEffects.Copy;
 				return;
 			}
 		}

@@ -2,6 +2,7 @@
 // holding only the types and members that this project's files call.
 using System;
 using System.ComponentModel;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Printing
@@ -13,6 +14,31 @@ namespace Infragistics.Win.Printing
 		{
 			if( container != null ) {
 				container.Add(this);
+			}
+		}
+
+		/// <summary>
+		/// Mono's preview makes its own preview controller only when the document's controller is not a
+		/// PrintControllerWithStatusDialog (which Mono's PrintDialog leaves on the document, so the preview
+		/// would print), and it leaves its preview controller on the document (so a later Print would only
+		/// preview): the document gets a plain printer controller before and after the preview.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			ResetPrintController();
+			base.OnLoad(e);
+		}
+
+		protected override void OnClosed(EventArgs e)
+		{
+			ResetPrintController();
+			base.OnClosed(e);
+		}
+
+		private void ResetPrintController()
+		{
+			if( Document != null ) {
+				Document.PrintController = new StandardPrintController();
 			}
 		}
 	}

@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private UltraGrid m_Grid;
 		private int m_FitWidthToPages;
 		private int m_NextRow;
+		private bool m_MonoPrinter;
 
 		/// <summary>Raised for every page before its footer is drawn; the footer texts may be set here.</summary>
 		public event HeaderFooterPrintingEventHandler PageFooterPrinting;
@@ -75,6 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			Graphics graphics = e.Graphics;
 			Rectangle bounds = e.MarginBounds;
+			m_MonoPrinter = Type.GetType("Mono.Runtime") != null && PrintController != null && !PrintController.IsPreview &&
+				graphics.PageUnit == GraphicsUnit.Display;
 			Font font = m_Grid != null ? m_Grid.Font : SystemFonts.DefaultFont;
 			int lineHeight = (int)Math.Ceiling(font.GetHeight(graphics)) + CellPadding;
 
@@ -112,9 +115,6 @@ namespace Infragistics.Win.UltraWinGrid
 				return;
 			}
 			int[] widths = ColumnWidths(columns, body.Width);
-			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
-			format.Trimming = StringTrimming.EllipsisCharacter;
-			format.LineAlignment = StringAlignment.Center;
 
 			int y = body.Top;
 			using( Font bold = new Font(font, FontStyle.Bold) ) {
@@ -123,7 +123,7 @@ namespace Infragistics.Win.UltraWinGrid
 					Rectangle cell = new Rectangle(x, y, widths[i], lineHeight);
 					graphics.FillRectangle(Brushes.Gainsboro, cell);
 					graphics.DrawRectangle(Pens.Gray, cell);
-					DrawText(graphics, columns[i].Header.Caption ?? columns[i].Key, bold, cell, format, StringAlignment.Near);
+					DrawText(graphics, columns[i].Header.Caption ?? columns[i].Key, bold, Rectangle.Inflate(cell, -CellPadding / 2, 0), StringAlignment.Near);
 					x += widths[i];
 				}
 			}
@@ -141,7 +141,7 @@ namespace Infragistics.Win.UltraWinGrid
 					graphics.DrawRectangle(Pens.Gray, cell);
 					StringAlignment alignment = columns[i].CellAppearance.TextHAlign == HAlign.Right ? StringAlignment.Far :
 						columns[i].CellAppearance.TextHAlign == HAlign.Center ? StringAlignment.Center : StringAlignment.Near;
-					DrawText(graphics, row.Cells[columns[i].Index].Text, font, cell, format, alignment);
+					DrawText(graphics, row.Cells[columns[i].Index].Text, font, Rectangle.Inflate(cell, -CellPadding / 2, 0), alignment);
 					x += widths[i];
 				}
 				y += lineHeight;
@@ -149,11 +149,41 @@ namespace Infragistics.Win.UltraWinGrid
 			} while( y + lineHeight <= body.Bottom );
 		}
 
-		private static void DrawText(Graphics graphics, string text, Font font, Rectangle cell, StringFormat format, StringAlignment alignment)
+		/// <summary>
+		/// Draws one line of text in area, aligned and centred vertically, cut with "..." to the area's width.
+		/// The text is drawn at a point, not into a layout rectangle: on Mono's printer graphics a layout
+		/// rectangle is clipped at another scale than the text, and the text does not print.
+		/// </summary>
+		private void DrawText(Graphics graphics, string text, Font font, Rectangle area, StringAlignment alignment)
 		{
-			format.Alignment = alignment;
-			Rectangle inner = Rectangle.Inflate(cell, -CellPadding / 2, 0);
-			graphics.DrawString(text ?? string.Empty, font, Brushes.Black, inner, format);
+			const string Ellipsis = "...";
+			text = text ?? string.Empty;
+			SizeF size = graphics.MeasureString(text, font);
+			if( size.Width > area.Width ) {
+				while( text.Length > 0 && graphics.MeasureString(text + Ellipsis, font).Width > area.Width ) {
+					text = text.Substring(0, text.Length - 1);
+				}
+				text += Ellipsis;
+				size = graphics.MeasureString(text, font);
+			}
+			float x = alignment == StringAlignment.Far ? area.Right - size.Width :
+				alignment == StringAlignment.Center ? area.Left + (area.Width - size.Width) / 2 : area.Left;
+			float y = area.Top + (area.Height - size.Height) / 2;
+			if( m_MonoPrinter ) {
+				// Mono's printer graphics (not its preview) draw text as on a screen whose pixels are points: the
+				// position is read in points instead of the page unit (1/100 inch), and the font comes out as many
+				// points large as it has pixels on the screen.
+				float screenDpi;
+				using( Bitmap bitmap = new Bitmap(1, 1) )
+				using( Graphics screen = Graphics.FromImage(bitmap) ) {
+					screenDpi = screen.DpiY;
+				}
+				using( Font printerFont = new Font(font.FontFamily, font.SizeInPoints * 72f / screenDpi, font.Style) ) {
+					graphics.DrawString(text, printerFont, Brushes.Black, x * 72f / 100f, y * 72f / 100f);
+				}
+				return;
+			}
+			graphics.DrawString(text, font, Brushes.Black, x, y);
 		}
 
 		/// <summary>Column widths from the grid, scaled down (or up) to the page width.</summary>
@@ -173,17 +203,11 @@ namespace Infragistics.Win.UltraWinGrid
 			return widths;
 		}
 
-		private static void DrawSection(Graphics graphics, PageSection section, Font font, Rectangle area)
+		private void DrawSection(Graphics graphics, PageSection section, Font font, Rectangle area)
 		{
-			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
-			format.LineAlignment = StringAlignment.Center;
-			format.Trimming = StringTrimming.EllipsisCharacter;
-			format.Alignment = StringAlignment.Near;
-			graphics.DrawString(section.TextLeft ?? string.Empty, font, Brushes.Black, area, format);
-			format.Alignment = StringAlignment.Center;
-			graphics.DrawString(section.TextCenter ?? string.Empty, font, Brushes.Black, area, format);
-			format.Alignment = StringAlignment.Far;
-			graphics.DrawString(section.TextRight ?? string.Empty, font, Brushes.Black, area, format);
+			DrawText(graphics, section.TextLeft, font, area, StringAlignment.Near);
+			DrawText(graphics, section.TextCenter, font, area, StringAlignment.Center);
+			DrawText(graphics, section.TextRight, font, area, StringAlignment.Far);
 		}
 	}
 }

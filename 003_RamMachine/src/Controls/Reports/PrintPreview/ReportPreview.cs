@@ -89,7 +89,7 @@ namespace RamMachine.Controls.Reports.PrintPreview
 				float y = margins.Top;
 				foreach (string line in m_Lines)
 				{
-					e.Graphics.DrawString(line, font, Brushes.Black, margins.Left, y);
+					DrawText(e.Graphics, line, font, margins.Left, y);
 					y += lineHeight;
 				}
 
@@ -97,10 +97,35 @@ namespace RamMachine.Controls.Reports.PrintPreview
 				DateTime now = DateTime.Now;
 				string date = now.ToString("dddd, dd MMMM yyyy, ", DateTimeFormatInfo.InvariantInfo) + now.ToString("t", DateTimeFormatInfo.InvariantInfo);
 				float footerY = margins.Bottom - lineHeight;
-				e.Graphics.DrawString("Page: 1", font, Brushes.Black, margins.Left, footerY);
-				e.Graphics.DrawString(date, font, Brushes.Black, margins.Right - e.Graphics.MeasureString(date, font).Width, footerY);
+				DrawText(e.Graphics, "Page: 1", font, margins.Left, footerY);
+				DrawText(e.Graphics, date, font, margins.Right - e.Graphics.MeasureString(date, font).Width, footerY);
 			}
 			e.HasMorePages = false;
+		}
+
+		/// <summary>
+		/// Mono's printer graphics (not its preview) draw text as on a screen whose pixels are points: the
+		/// position is read in points instead of the page unit (1/100 inch), and the font comes out as many
+		/// points large as it has pixels on the screen. There the text is moved and sized to make up for it.
+		/// </summary>
+		private void DrawText(Graphics graphics, string text, Font font, float x, float y)
+		{
+			PrintController controller = printDocument1.PrintController;
+			if (Type.GetType("Mono.Runtime") == null || controller == null || controller.IsPreview || graphics.PageUnit != GraphicsUnit.Display)
+			{
+				graphics.DrawString(text, font, Brushes.Black, x, y);
+				return;
+			}
+			float screenDpi;
+			using (Bitmap bitmap = new Bitmap(1, 1))
+			using (Graphics screen = Graphics.FromImage(bitmap))
+			{
+				screenDpi = screen.DpiY;
+			}
+			using (Font printerFont = new Font(font.FontFamily, font.SizeInPoints * 72f / screenDpi, font.Style))
+			{
+				graphics.DrawString(text, printerFont, Brushes.Black, x * 72f / 100f, y * 72f / 100f);
+			}
 		}
 	}
 }

@@ -16,6 +16,7 @@ using RamMachine.Metadata.Options;
 using RamMachine.Metadata.RAMElements.Program;
 using RamMachine.Metadata.RAMElements.SimpleLine;
 using Xunit;
+using static RamMachine.Tests.WindowTestHelper;
 
 namespace RamMachine.Tests
 {
@@ -34,8 +35,6 @@ namespace RamMachine.Tests
 			"\tMULT =3\n\tMULT 2\n\tMULT ^2\n\tSUB ^2\n\tDIV =2\n\tDIV 2\n\tDIV ^2\n\tSTORE 3\n\tSTORE ^2\n" +
 			"\tWRITE =9\n\tWRITE 3\n\tWRITE ^2\n\tJZERO z\n\tJGTZ p\nz:\tHALT\np:\tLOAD =0\n\tJGTZ z\n\tJZERO e2\n" +
 			"e:\tHALT\ne2:\tWRITE =1\n\tJUMP e\n";
-
-		private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
 		private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "RamMachineEditor-" + Guid.NewGuid().ToString("N"));
 
@@ -96,24 +95,6 @@ namespace RamMachine.Tests
 				animation.AnimationSpeed = speed;
 				MainForm.Options.MiscellaneousSettings.AskBeforeRunningProgramAtFullSpeed = ask;
 			}
-		}
-
-		private static object Field(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Members);
-				if (field != null)
-				{
-					return field.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		private static object Call(object owner, string name, params object[] arguments)
-		{
-			return owner.GetType().GetMethod(name, Members).Invoke(owner, arguments);
 		}
 
 		private static UltraToolbarsManager Toolbars(RAMCodeEditor editor)
@@ -182,17 +163,6 @@ namespace RamMachine.Tests
 		private static string[] Output(RAMCodeEditor editor)
 		{
 			return Enumerable.Range(0, editor.Machine.OutputTape.UsedFieldsCount).Select(i => editor.Machine.OutputTape[i].ToString()).ToArray();
-		}
-
-		private static void WaitUntil(Func<bool> done)
-		{
-			DateTime end = DateTime.Now.AddSeconds(30);
-			while (!done())
-			{
-				Assert.True(DateTime.Now < end, "The editor did not get there in time.");
-				Application.DoEvents();
-				Thread.Sleep(1);
-			}
 		}
 
 		/// <summary>

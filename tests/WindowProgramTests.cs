@@ -21,6 +21,7 @@ using RamMachine.Metadata.RAMElements.Program;
 using RamMachine.Resources;
 using RamMachine.Structures.Math;
 using Xunit;
+using static RamMachine.Tests.WindowTestHelper;
 
 namespace RamMachine.Tests
 {
@@ -31,7 +32,6 @@ namespace RamMachine.Tests
 	/// </summary>
 	public class WindowProgramTests : IDisposable
 	{
-		private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
 		/// <summary>
 		/// Reads 3, 5, 7, 0 from the input tape and writes 15, 3, 105, 5, 7, 5, 3.
@@ -112,32 +112,6 @@ namespace RamMachine.Tests
 			return (RAMCodeEditor)main.OpenedEditors[index];
 		}
 
-		private static object Field(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Members);
-				if (field != null)
-				{
-					return field.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		private static object Call(object owner, string name, params object[] arguments)
-		{
-			for (Type type = owner as Type ?? owner.GetType(); type != null; type = type.BaseType)
-			{
-				MethodInfo method = type.GetMethods(Members).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == arguments.Length);
-				if (method != null)
-				{
-					return method.Invoke(owner is Type ? null : owner, arguments);
-				}
-			}
-			throw new MissingMethodException(owner.GetType().Name, name);
-		}
-
 		/// <summary>
 		/// A click on a menu or toolbar tool of the main window or of an editor.
 		/// </summary>
@@ -146,17 +120,6 @@ namespace RamMachine.Tests
 			UltraToolbarsManager toolbars = (UltraToolbarsManager)Field(owner, "ultraToolbarsManager1");
 			Call(owner, "ultraToolbarsManager1_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools[key]));
 			Application.DoEvents();
-		}
-
-		private static void WaitUntil(Func<bool> done)
-		{
-			DateTime end = DateTime.Now.AddSeconds(30);
-			while (!done())
-			{
-				Assert.True(DateTime.Now < end, "The window did not get there in time.");
-				Application.DoEvents();
-				Thread.Sleep(1);
-			}
 		}
 
 		/// <summary>

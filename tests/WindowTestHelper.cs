@@ -1,5 +1,7 @@
 using System;
 using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -11,6 +13,54 @@ namespace RamMachine.Tests
 	/// </summary>
 	internal static class WindowTestHelper
 	{
+		internal const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+		/// <summary>
+		/// A field of the object or of one of its base classes, private ones included.
+		/// </summary>
+		internal static object Field(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, Members);
+				if (field != null)
+				{
+					return field.GetValue(owner);
+				}
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>
+		/// Calls a method of the object (or, given a Type, a static one) or of a base class.
+		/// </summary>
+		internal static object Call(object owner, string name, params object[] arguments)
+		{
+			for (Type type = owner as Type ?? owner.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo method = type.GetMethods(Members).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == arguments.Length);
+				if (method != null)
+				{
+					return method.Invoke(owner is Type ? null : owner, arguments);
+				}
+			}
+			throw new MissingMethodException(owner.GetType().Name, name);
+		}
+
+		/// <summary>
+		/// Lets the window handle its messages until done, for 30 seconds at most.
+		/// </summary>
+		internal static void WaitUntil(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(30);
+			while (!done())
+			{
+				Xunit.Assert.True(DateTime.Now < end, "The window did not get there in time.");
+				Application.DoEvents();
+				Thread.Sleep(1);
+			}
+		}
+
 		internal static void Run(Action action)
 		{
 			Exception failure = null;

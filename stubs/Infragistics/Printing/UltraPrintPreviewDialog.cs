@@ -15,6 +15,9 @@ namespace Infragistics.Win.Printing
 			if( container != null ) {
 				container.Add(this);
 			}
+			// Mono's preview dialog starts at 400 x 300 in the screen's corner: too small to read a page.
+			Size = new System.Drawing.Size(800, 700);
+			StartPosition = FormStartPosition.CenterParent;
 		}
 
 		/// <summary>

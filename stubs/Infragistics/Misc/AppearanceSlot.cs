@@ -15,6 +15,8 @@ namespace Infragistics.Win.Misc
 		private Appearance m_Appearance;
 		private readonly Action m_Apply;
 		private readonly EventHandler m_ChangedHandler;
+		private bool m_BackColorApplied;
+		private bool m_ForeColorApplied;
 
 		public AppearanceSlot(Action apply)
 		{
@@ -48,6 +50,34 @@ namespace Infragistics.Win.Misc
 					m_Appearance.Changed += m_ChangedHandler;
 				}
 				OnAppearanceChanged(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// Gives the control the appearance's back colour (and, with foreColour, its fore colour); a
+		/// colour that the appearance no longer sets goes back to the control's default.
+		/// </summary>
+		public void ApplyColours(Control control, bool foreColour)
+		{
+			Appearance appearance = Value;
+			if( !appearance.BackColor.IsEmpty ) {
+				control.BackColor = appearance.BackColor;
+				m_BackColorApplied = true;
+			}
+			else if( m_BackColorApplied ) {
+				control.ResetBackColor();
+				m_BackColorApplied = false;
+			}
+			if( !foreColour ) {
+				return;
+			}
+			if( !appearance.ForeColor.IsEmpty ) {
+				control.ForeColor = appearance.ForeColor;
+				m_ForeColorApplied = true;
+			}
+			else if( m_ForeColorApplied ) {
+				control.ResetForeColor();
+				m_ForeColorApplied = false;
 			}
 		}
 

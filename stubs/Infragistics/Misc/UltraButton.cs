@@ -15,8 +15,6 @@ namespace Infragistics.Win.Misc
 		private const int m_RepeatInterval = 100;
 
 		private readonly AppearanceSlot m_Appearance;
-		private bool m_BackColorApplied;
-		private bool m_ForeColorApplied;
 		private bool m_AutoRepeat;
 		private int m_AutoRepeatDelay = 500;
 		private bool m_SupportThemes = true;
@@ -57,22 +55,7 @@ namespace Infragistics.Win.Misc
 		private void ApplyAppearance()
 		{
 			Infragistics.Win.Appearance appearance = m_Appearance.Value;
-			if( !appearance.BackColor.IsEmpty ) {
-				base.BackColor = appearance.BackColor;
-				m_BackColorApplied = true;
-			}
-			else if( m_BackColorApplied ) {
-				ResetBackColor();
-				m_BackColorApplied = false;
-			}
-			if( !appearance.ForeColor.IsEmpty ) {
-				base.ForeColor = appearance.ForeColor;
-				m_ForeColorApplied = true;
-			}
-			else if( m_ForeColorApplied ) {
-				ResetForeColor();
-				m_ForeColorApplied = false;
-			}
+			m_Appearance.ApplyColours(this, true);
 			base.Image = appearance.ResolveImage(null);
 			base.ImageAlign = AppearanceSlot.ToContentAlignment(appearance.ImageHAlign, appearance.ImageVAlign, ContentAlignment.MiddleCenter);
 			base.TextAlign = AppearanceSlot.ToContentAlignment(appearance.TextHAlign, appearance.TextVAlign, ContentAlignment.MiddleCenter);

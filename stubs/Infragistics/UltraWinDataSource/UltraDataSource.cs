@@ -73,6 +73,18 @@ namespace Infragistics.Win.UltraWinDataSource
 			m_Rows = new UltraDataRowsCollection(this);
 		}
 
+		/// <summary>The keys of the source's columns in order; none when there is no source.</summary>
+		internal static List<string> GetColumnKeys(UltraDataSource source)
+		{
+			List<string> keys = new List<string>();
+			if( source != null ) {
+				foreach( UltraDataColumn column in source.Band.Columns ) {
+					keys.Add(column.Key);
+				}
+			}
+			return keys;
+		}
+
 		public UltraDataBand Band
 		{
 			get { return m_Band; }

@@ -21,8 +21,6 @@ namespace Infragistics.Win.UltraWinEditors
 		private UIElementBorderStyle m_BorderStyle = UIElementBorderStyle.Default;
 		private string m_NullText = string.Empty;
 		private bool m_IsInEditMode;
-		private bool m_BackColorApplied;
-		private bool m_ForeColorApplied;
 		private EditorWithText m_Editor;
 
 		/// <summary>Raised whenever the text changes, whoever changes it.</summary>
@@ -168,22 +166,7 @@ namespace Infragistics.Win.UltraWinEditors
 		private void ApplyAppearance()
 		{
 			Infragistics.Win.Appearance appearance = m_Appearance.Value;
-			if( !appearance.BackColor.IsEmpty ) {
-				base.BackColor = appearance.BackColor;
-				m_BackColorApplied = true;
-			}
-			else if( m_BackColorApplied ) {
-				ResetBackColor();
-				m_BackColorApplied = false;
-			}
-			if( !appearance.ForeColor.IsEmpty ) {
-				base.ForeColor = appearance.ForeColor;
-				m_ForeColorApplied = true;
-			}
-			else if( m_ForeColorApplied ) {
-				ResetForeColor();
-				m_ForeColorApplied = false;
-			}
+			m_Appearance.ApplyColours(this, true);
 			base.TextAlign = AppearanceSlot.ToHorizontalAlignment(appearance.TextHAlign);
 		}
 

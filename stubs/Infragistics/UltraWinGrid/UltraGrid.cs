@@ -1086,16 +1086,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		IEnumerable<string> IGridLayoutOwner.DataColumnKeys
 		{
-			get
-			{
-				List<string> keys = new List<string>();
-				if( m_Source != null ) {
-					foreach( UltraDataColumn column in m_Source.Band.Columns ) {
-						keys.Add(column.Key);
-					}
-				}
-				return keys;
-			}
+			get { return UltraDataSource.GetColumnKeys(m_Source); }
 		}
 
 		void IGridLayoutOwner.OnLayoutAppearanceChanged()

@@ -76,7 +76,8 @@ namespace Infragistics.Win.Misc
 				m_ForeColorApplied = true;
 			}
 			else if( m_ForeColorApplied ) {
-				control.ResetForeColor();
+				// Unlike ResetForeColor under Mono, this raises ForeColorChanged and repaints.
+				control.ForeColor = Color.Empty;
 				m_ForeColorApplied = false;
 			}
 		}

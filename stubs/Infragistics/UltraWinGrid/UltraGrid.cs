@@ -391,7 +391,7 @@ namespace Infragistics.Win.UltraWinGrid
 		#region Keyboard and focus
 		/// <summary>
 		/// Every key pressed in the grid or in a cell's editor comes here first: KeyDown is raised, and
-		/// unless a handler set Handled, Tab/Shift+Tab move by NextCell/PrevCell, F2 starts editing, Delete
+		/// unless a handler set Handled, Tab/Shift+Tab move by NextCell/PrevCell, F2 starts editing, Escape cancels it, Delete
 		/// deletes the selected rows and Up/Down move the active row in row state.
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -421,6 +421,12 @@ namespace Infragistics.Win.UltraWinGrid
 				case Keys.F2:
 					if( ActiveCell != null && !IsInEdit ) {
 						PerformAction(UltraGridAction.EnterEditMode);
+						return true;
+					}
+					break;
+				case Keys.Escape:
+					if( IsInEdit ) {
+						PerformAction(UltraGridAction.CancelCurrentEditOperation);
 						return true;
 					}
 					break;
@@ -530,6 +536,8 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			if( cancel ) {
 				m_View.CancelEdit();
+				// A DataGridView (like Mono's) may cancel without CellEndEdit: the data gets the cell's value from before the edit back.
+				PushViewValue(m_View.CurrentCell.RowIndex, m_View.CurrentCell.ColumnIndex);
 			}
 			if( IsInEdit && !m_View.EndEdit() ) {
 				m_View.CancelEdit();

@@ -405,9 +405,12 @@ namespace RamMachine.Metadata.RAMElements.RamMachine
 			m_NextInstructionLineIndex = m_CompiledProgram.GetLineIndexOfLabel(label);
 		}
 
+		/// <summary>
+		/// The next <see cref="GoToNextInstruction"/> stops the program, as past the last line.
+		/// </summary>
 		internal void Halt()
 		{
-			m_IsProgramRunning = false;
+			m_NextInstructionLineIndex = m_CompiledProgram.LineCount;
 		}
 
 		#endregion

@@ -144,10 +144,10 @@ namespace RamMachine.Editors
 
 				if (result == DialogResult.Yes)
 				{
-					// The editor's contents must be copied into the program before saving,
-					// otherwise edits not yet transferred would not be written.
-					UpdateProgramData();
-					Program.Save();
+					// A save that did not happen (its file name dialog cancelled, or an error)
+					// leaves the program modified, and the editor open.
+					SaveProgram();
+					e.Cancel = Program.Modified;
 				}
 			}
 		}
@@ -177,6 +177,18 @@ namespace RamMachine.Editors
 			{
 				MainForm.Instance.OpenedEditors.Add(this);
 			}
+		}
+
+		/// <summary>
+		/// Saves the program, asking a new one for its file name; clears Modified once saved.
+		/// </summary>
+		protected virtual void SaveProgram()
+		{
+			// The editor's contents must be copied into the program before saving,
+			// otherwise edits not yet transferred would not be written.
+			UpdateProgramData();
+			Program.Save();
+			Program.Modified = false;
 		}
 
 		/// <summary>

@@ -282,7 +282,7 @@ namespace RamMachine.Editors.RAMCodeEditor
 		/// are copied into the program before Save. The modified state is cleared only if Save did
 		/// not throw.
 		/// </summary>
-		private void SaveProgram()
+		protected override void SaveProgram()
 		{
 			// If this is a new program, get the full filename first
 			if (m_Machine.Program.IsNewFile)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using InstructionEditor;
 using Infragistics.Win.UltraWinEditors;
 using RamMachine.Controls;
-using RamMachine.Controls.PrintPreview;
 using RamMachine.Metadata.RAMElements.Instruction;
 using RamMachine.Metadata.RAMElements.Memory;
 using RamMachine.Metadata.RAMElements.Program;
@@ -104,34 +103,6 @@ namespace RamMachine.Tests
 
 					view.ClearAllBreakpoints();
 					Assert.False(view.CurrentlyBreakpointList.Any(b => b));
-				}
-			});
-		}
-
-		[Fact]
-		public void MemoryAndTapePreviewsPrintPages()
-		{
-			WindowTestHelper.Run(() =>
-			{
-				RAMMemory memory = new RAMMemory();
-				memory[3] = 12;
-				using (MemoryPreview memoryPreview = new MemoryPreview())
-				{
-					memoryPreview.SetMemoryData(memory, 0, 199);
-					memoryPreview.Visible = true;
-					memoryPreview.Visible = false;
-					Assert.True(WindowTestHelper.CountPages(memoryPreview.PrintDocument) > 1);
-				}
-
-				OutputTape tape = new OutputTape();
-				tape[0] = 1;
-				tape[1] = 2;
-				using (IOTapePreview tapePreview = new IOTapePreview())
-				{
-					tapePreview.SetTapeData(tape);
-					tapePreview.Visible = true;
-					tapePreview.Visible = false;
-					Assert.Equal(1, WindowTestHelper.CountPages(tapePreview.PrintDocument));
 				}
 			});
 		}

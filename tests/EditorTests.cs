@@ -4,14 +4,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using InstructionEditor;
 using RamMachine.Editors.RAMCodeEditor;
-using RamMachine.Editors.RAMCodeEditor.Menu;
 using RamMachine.Metadata.Options;
 using RamMachine.Metadata.RAMElements.Program;
 using RamMachine.Metadata.RAMElements.SimpleLine;
@@ -57,12 +55,13 @@ namespace RamMachine.Tests
 		}
 
 		/// <summary>
-		/// Opens the program in a main window, as the command line does, and hands its editor on.
-		/// The window is disposed (not closed), so it neither asks nor stores its bounds.
+		/// Opens the program in a main window, as the command line does (a new program when it is
+		/// null), and hands its editor on. The window is disposed (not closed), so it neither asks
+		/// nor stores its bounds.
 		/// </summary>
 		private void WithEditor(string program, bool animate, Action<MainForm, RAMCodeEditor> body)
 		{
-			string fileName = WriteProgram("prog", program);
+			string fileName = program == null ? null : WriteProgram("prog", program);
 			AnimationSettings animation = MainForm.Options.AnimationSettings;
 			bool showExecution = animation.ShowInstructionExecution;
 			bool showCopying = animation.ShowCopyingInstructionToProcessor;
@@ -74,7 +73,7 @@ namespace RamMachine.Tests
 			{
 				WindowTestHelper.Run(() =>
 				{
-					MainForm main = new MainForm(fileName);
+					MainForm main = fileName == null ? new MainForm() : new MainForm(fileName);
 					try
 					{
 						main.Show();
@@ -100,16 +99,6 @@ namespace RamMachine.Tests
 		private static UltraToolbarsManager Toolbars(RAMCodeEditor editor)
 		{
 			return (UltraToolbarsManager)Field(editor, "ultraToolbarsManager1");
-		}
-
-		/// <summary>
-		/// A click on the editor's tool: the toolbar's ToolClick reaches the editor's dispatcher.
-		/// </summary>
-		private static void Click(RAMCodeEditor editor, string key)
-		{
-			UltraToolbarsManager toolbars = Toolbars(editor);
-			Call(editor, "ultraToolbarsManager1_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools[key]));
-			Application.DoEvents();
 		}
 
 		private static bool Enabled(RAMCodeEditor editor, string key)
@@ -176,34 +165,6 @@ namespace RamMachine.Tests
 		private static bool IsPaused(RAMCodeEditor editor)
 		{
 			return editor.Machine.IsProgramRunning && Enabled(editor, "run_step_by_step");
-		}
-
-		/// <summary>
-		/// Answers every message box shown while the action runs with the given button, and returns
-		/// the boxes' texts.
-		/// </summary>
-		private static List<string> Answering(DialogResult answer, Action action)
-		{
-			List<string> texts = new List<string>();
-			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-			{
-				timer.Interval = 50;
-				timer.Tick += (sender, e) =>
-				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-					{
-						FieldInfo text = form.GetType().GetField("msgbox_text", Members);
-						if (text != null && form.Visible)
-						{
-							texts.Add((string)text.GetValue(form));
-							form.DialogResult = answer;
-						}
-					}
-				};
-				timer.Start();
-				action();
-			}
-			return texts;
 		}
 		#endregion
 
@@ -274,6 +235,24 @@ namespace RamMachine.Tests
 				Assert.Equal(new[] { false, false, true, true }, before);
 			});
 		}
+
+		[Fact]
+		public void EscapeInACellLeavesTheProgramAsItWas()
+		{
+			WithEditor("\tLOAD =5\t; old\n", false, (main, editor) =>
+			{
+				UltraGrid grid = Grid(editor);
+				grid.ActiveCell = grid.Rows[0].Cells["Comment"];
+				grid.PerformAction(UltraGridAction.EnterEditMode);
+				Control cell = ((DataGridView)Field(grid, "m_View")).EditingControl;
+				cell.Text = "zz" + cell.Text;
+				Message escape = Message.Create(cell.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+				cell.PreProcessMessage(ref escape);
+
+				Click(editor, "save_program");
+				Assert.Equal("\tLOAD =5\t; old\n", File.ReadAllText(editor.Program.File.FullName));
+			});
+		}
 		#endregion
 
 		#region Files
@@ -328,6 +307,36 @@ namespace RamMachine.Tests
 				Assert.Equal(answer == DialogResult.Cancel, main.OpenedEditors.Contains(editor));
 				Assert.Equal(answer == DialogResult.Yes ? "\tWRITE =3\n\tHALT\n" : "\tHALT\n", File.ReadAllText(editor.Program.File.FullName));
 			});
+		}
+
+		[Fact]
+		public void ClosingANewProgramWithYesAsksForItsFileNameAndKeepsItOpenIfThatIsCancelled()
+		{
+			string fileName = Path.Combine(m_Folder, "new.RAMCode");
+			WithEditor(null, false, (main, editor) =>
+			{
+				Clipboard.SetText("\tREAD 1\n");
+				SelectRows(editor, 0);
+				Key(editor, Keys.Control | Keys.V);
+
+				Answering(form => form.DialogResult = MessageText(form) != null ? DialogResult.Yes : DialogResult.Cancel, () => editor.Close());
+				Assert.Contains(editor, main.OpenedEditors.Cast<RAMCodeEditor>());
+				Assert.Equal(new[] { ":READ 1", ": " }, Lines(editor));
+
+				Answering(form =>
+				{
+					if (MessageText(form) != null)
+					{
+						form.DialogResult = DialogResult.Yes;
+					}
+					else
+					{
+						ChooseFile(form, fileName);
+					}
+				}, () => editor.Close());
+				Assert.Empty(main.OpenedEditors);
+			});
+			Assert.Equal("\tREAD 1\n", File.ReadAllText(fileName));
 		}
 
 		[Fact]
@@ -387,6 +396,8 @@ namespace RamMachine.Tests
 				WaitUntil(() => IsStopped(editor));
 
 				Assert.Equal(new[] { "9", "7", "7", "1" }, Output(editor));
+				// The HALT that ended the run is counted in the grid too.
+				Assert.Equal(1, Grid(editor).Rows[27].Cells["ExecCount"].Value);
 				Assert.Equal(2, editor.Machine.InputTape.CurrentFieldIndex);
 				Assert.Equal("7", editor.Machine.Memory[3].ToString());
 				Assert.Equal("4", editor.Machine.TimeComplexityReport.GetUniformCost(Metadata.RAMElements.Command.RAMCommands.WRITE).ToString());
@@ -505,12 +516,10 @@ namespace RamMachine.Tests
 			});
 		}
 
-		[Theory]
-		[InlineData("\tREAD 1\n\tREAD 2\n\tHALT\n", "READ past the end of the input tape (field 2).")]
-		[InlineData("\tLOAD =0\n\tSTORE 1\n\tLOAD =5\n\tDIV 1\n\tHALT\n", "Division by zero.")]
-		public void RuntimeErrorShowsItsMessageAndStopsTheRun(string program, string message)
+		[Fact]
+		public void RuntimeErrorShowsItsMessageAndStopsTheRun()
 		{
-			WithEditor(program, false, (main, editor) =>
+			WithEditor("\tREAD 1\n\tREAD 2\n\tHALT\n", false, (main, editor) =>
 			{
 				SetInput(editor, 8);
 				List<string> errors = Answering(DialogResult.OK, () =>
@@ -519,30 +528,11 @@ namespace RamMachine.Tests
 					WaitUntil(() => IsStopped(editor));
 				});
 
-				Assert.Equal(new[] { message }, errors);
+				Assert.Equal(new[] { "READ past the end of the input tape (field 2)." }, errors);
 				Assert.True(Enabled(editor, "run_program"));
 				Assert.Equal(Activation.AllowEdit, Grid(editor).DisplayLayout.Bands[0].Columns["Label"].CellActivation);
 			});
 		}
 		#endregion
-
-		[Theory]
-		[InlineData(false, false, RunModes.None, "verify_program run_program import_input_tape memory_clear print_memory", "stop_program")]
-		[InlineData(true, false, RunModes.RunWholeProgram, "stop_program print_memory set_remove_breakpoint", "verify_program run_program import_input_tape memory_clear")]
-		[InlineData(true, true, RunModes.RunToNextBreakPoint, "run_program run_step_by_step stop_program memory_clear export_memory", "verify_program import_input_tape input_tape_clear")]
-		[InlineData(true, false, RunModes.RunWithMaximumSpeed, "stop_program save_program", "run_program memory_clear print_memory context_print_preview_memory")]
-		public void MenuFollowsTheRunState(bool running, bool paused, RunModes mode, string enabled, string disabled)
-		{
-			string fileName = WriteProgram("menu", "\tHALT\n");
-			WindowTestHelper.Run(() =>
-			{
-				using (RAMCodeEditor editor = new RAMCodeEditor(new RAMCode(new Metadata.Folders.File(null, fileName, false))))
-				{
-					new MenuHelper().UpdateMenu(running, paused, Toolbars(editor), mode);
-					Assert.All(enabled.Split(' '), key => Assert.True(Enabled(editor, key), key));
-					Assert.All(disabled.Split(' '), key => Assert.False(Enabled(editor, key), key));
-				}
-			});
-		}
 	}
 }

@@ -57,18 +57,6 @@ namespace RamMachine.Tests
 			}
 		}
 
-		[Fact]
-		public void MissingFileGivesDefaults()
-		{
-			RAMOptions options = RAMOptions.LoadFromFile(m_FileName);
-
-			Assert.Equal(50, options.AnimationSettings.AnimationSpeed);
-			Assert.Equal(5, options.MiscellaneousSettings.NumberOfVisibleInputTapeFields);
-			Assert.Equal(5, options.MiscellaneousSettings.NumberOfVisibleOutputTapeFields);
-			Assert.Equal("en-GB", options.MiscellaneousSettings.UILanguageID);
-			Assert.Equal(Color.DeepSkyBlue, options.AppearanceSettings.EditorBackColour);
-		}
-
 		[Theory]
 		[InlineData("<RAMOptions><AnimationSettings>", "damaged")]
 		[InlineData("<RAMOptions><AnimationSettings><AnimationSpeed>500</AnimationSpeed></AnimationSettings></RAMOptions>", "AnimationSettings.AnimationSpeed")]

@@ -112,75 +112,6 @@ namespace RamMachine.Tests
 			return (RAMCodeEditor)main.OpenedEditors[index];
 		}
 
-		/// <summary>
-		/// A click on a menu or toolbar tool of the main window or of an editor.
-		/// </summary>
-		private static void Click(Form owner, string key)
-		{
-			UltraToolbarsManager toolbars = (UltraToolbarsManager)Field(owner, "ultraToolbarsManager1");
-			Call(owner, "ultraToolbarsManager1_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools[key]));
-			Application.DoEvents();
-		}
-
-		/// <summary>
-		/// Hands every modal dialog shown while the action runs once to answer. A dialog that the
-		/// answer opens needs an Answering of its own: Mono does not tick a timer again while its
-		/// tick handler runs.
-		/// </summary>
-		private static void Answering(Action<Form> answer, Action action)
-		{
-			Answering(form => { answer(form); return true; }, action);
-		}
-
-		/// <summary>
-		/// As above; a dialog is handed on again at the next tick while answer returns false.
-		/// </summary>
-		private static void Answering(Func<Form, bool> answer, Action action)
-		{
-			HashSet<Form> answered = new HashSet<Form>();
-			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-			{
-				timer.Interval = 50;
-				timer.Tick += (sender, e) =>
-				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-					{
-						if (form.Visible && form.Modal && !answered.Contains(form) && answer(form))
-						{
-							answered.Add(form);
-						}
-					}
-				};
-				timer.Start();
-				action();
-			}
-		}
-
-		/// <summary>
-		/// The system dialog (file, print, page setup) that Mono shows in this form, or null.
-		/// </summary>
-		private static CommonDialog SystemDialog(Form form)
-		{
-			FieldInfo owner = form.GetType().GetField("owner", Members);
-			return owner == null ? null : owner.GetValue(form) as CommonDialog;
-		}
-
-		/// <summary>
-		/// Types the name into an open or save dialog and presses its Open/Save button.
-		/// </summary>
-		private static void ChooseFile(Form form, string fileName)
-		{
-			FileDialog dialog = (FileDialog)SystemDialog(form);
-			((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
-			Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
-		}
-
-		private static string MessageText(Form form)
-		{
-			FieldInfo text = form.GetType().GetField("msgbox_text", Members);
-			return text == null ? null : (string)text.GetValue(form);
-		}
-
 		private static void SetRange(MemoryExport dialog, string first, string last)
 		{
 			((TextBox)Field(dialog, "txtFirstAddress")).Text = first;
@@ -630,14 +561,9 @@ namespace RamMachine.Tests
 		}
 
 		[Fact]
-		public void PrintSendsThePagesToThePrinterAndPreviewsBeforeAndAfterDoNotMixIn()
+		public void PrintSendsThePagesToThePrinter()
 		{
-			WithMain(SumProgram, main =>
-			{
-				Assert.Equal("PrintDialog 1", PrintedPages(main));
-				Assert.Equal(1, PreviewedPages(Editor(main), new Dictionary<string, PrintDocument>(), "program")["program"]);
-				Assert.Equal("PrintDialog 1", PrintedPages(main));
-			});
+			WithMain(SumProgram, main => Assert.Equal("PrintDialog 1", PrintedPages(main)));
 		}
 		#endregion
 

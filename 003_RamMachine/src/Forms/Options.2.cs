@@ -5,6 +5,112 @@ using System.Windows.Forms;
 
 namespace RamMachine.Forms {
 	public partial class Options : System.Windows.Forms.Form {
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
+		private System.Windows.Forms.Panel panel1;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkShowCopyingInstructionToProcessor;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+		/// <summary>
+		/// Range 2 to 200 with a default of 50; ticks and small steps are 5 apart.
+		/// </summary>
+		private System.Windows.Forms.TrackBar trkAnimationSpeed;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkShowInstructionExcution;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
+		private System.Windows.Forms.Panel panel2;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox8;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel19;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colOutputTapeViewButtonColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel20;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colOutputTapeViewBackColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel21;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colOutputTapeViewTextColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox7;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel7;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colInputTapeViewButtonColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel17;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colInputTapeViewBackColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel18;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colInputTapeViewTextColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox6;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel6;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colEditorBackColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox5;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel8;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colProcessorTextColour;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colProcessorBackColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox4;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel15;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel16;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colComplexityReportTextColour;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colComplexityReportBackColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox3;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel25;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewAddressTextColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel23;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewAccumulatorColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel24;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewGradientColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel22;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewButtonTextColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewButtonColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel13;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewHeaderBackColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel14;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMemoryViewHeaderTextColour;
+		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox2;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel11;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colProgramEditorHeaderBackColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel12;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colProgramEditorHeaderTextColour;
+		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
+		private System.Windows.Forms.Panel panel3;
+		private Infragistics.Win.UltraWinTabControl.UltraTabControl ultraTabControl1;
+		private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+		/// <summary>
+		/// Closes with DialogResult Cancel and has no click handler. As the CancelButton it also
+		/// answers Escape.
+		/// </summary>
+		private Infragistics.Win.Misc.UltraButton btnCancel;
+		/// <summary>
+		/// Has DialogResult OK and also a click handler, and is the form's AcceptButton, so Enter
+		/// runs the same path as clicking it.
+		/// </summary>
+		private Infragistics.Win.Misc.UltraButton btnOK;
+		/// <summary>
+		/// Not a dialog-result button, so restoring defaults leaves the form open.
+		/// </summary>
+		private Infragistics.Win.Misc.UltraButton btnSetDefaultSettings;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkPlaySoundAfterProgramVerification;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel26;
+		private Infragistics.Win.UltraWinEditors.UltraColorPicker colMarkedProgramLinesGradientColour;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel10;
+		/// <summary>
+		/// Accepts 1 to 20 fields, default 5; the input tape count keeps the same limits.
+		/// </summary>
+		private Infragistics.Win.UltraWinEditors.UltraNumericEditor numOutputTapeFieldsCount;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel9;
+		private Infragistics.Win.UltraWinEditors.UltraNumericEditor numInputTapeFieldsCount;
+		private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+		/// <summary>
+		/// Language picker bound to dsLanguages: the hidden "ID" column is the value and "Language"
+		/// is the shown text. It is a drop-down list, so only listed rows can be chosen. Its layout
+		/// and row-selection handlers live elsewhere in the class.
+		/// </summary>
+		private Infragistics.Win.UltraWinGrid.UltraCombo cmbLanguage;
+		/// <summary>
+		/// Adding and deleting rows are switched off for the data source, so its two columns, "ID"
+		/// and "Language", must be filled in code.
+		/// </summary>
+		private Infragistics.Win.UltraWinDataSource.UltraDataSource dsLanguages;
+		/// <summary>
+		/// Holds the images for the language combo; the combo's appearance starts at image index 0.
+		/// </summary>
+		private System.Windows.Forms.ImageList imageList1;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkAskBeforeRunningProgramAtFullSpeed;
+		private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkMarkProgramLines;
 		/// <summary>
 		/// Nearly all layout, text and visibility come from the form's resource file, so a
 		/// localized resource set can move or relabel controls without touching this code. Values

@@ -109,6 +109,22 @@ namespace Infragistics.Win.Misc
 			return (ContentAlignment)(1 << (row * 4 + column));
 		}
 
+		/// <summary>The border of a control for a border style; Default gives defaultBorder.</summary>
+		public static BorderStyle ToBorderStyle(UIElementBorderStyle style, BorderStyle defaultBorder)
+		{
+			switch( style ) {
+				case UIElementBorderStyle.None:
+					return BorderStyle.None;
+				case UIElementBorderStyle.Solid:
+					return BorderStyle.FixedSingle;
+				case UIElementBorderStyle.Raised:
+				case UIElementBorderStyle.Inset:
+					return BorderStyle.Fixed3D;
+				default:
+					return defaultBorder;
+			}
+		}
+
 		/// <summary>The horizontal alignment as a HorizontalAlignment (for text boxes).</summary>
 		public static HorizontalAlignment ToHorizontalAlignment(HAlign hAlign)
 		{

@@ -65,8 +65,8 @@ namespace Infragistics.Win.UltraWinDock
 		}
 	}
 
-	/// <summary>The container docked to an edge of the host that holds the windows of docked panes.</summary>
-	public class WindowDockingArea : Panel
+	/// <summary>A container of the dock manager's panes; setting its Owner registers it with the manager.</summary>
+	public abstract class DockContainerBase : Panel
 	{
 		private UltraDockManager m_Owner;
 
@@ -81,41 +81,20 @@ namespace Infragistics.Win.UltraWinDock
 				}
 			}
 		}
+	}
+
+	/// <summary>The container docked to an edge of the host that holds the windows of docked panes.</summary>
+	public class WindowDockingArea : DockContainerBase
+	{
 	}
 
 	/// <summary>The container of the windows of unpinned panes (shown docked by the stand-in).</summary>
-	public class AutoHideControl : Panel
+	public class AutoHideControl : DockContainerBase
 	{
-		private UltraDockManager m_Owner;
-
-		public UltraDockManager Owner
-		{
-			get { return m_Owner; }
-			set
-			{
-				m_Owner = value;
-				if( m_Owner != null ) {
-					m_Owner.RegisterContainer(this);
-				}
-			}
-		}
 	}
 
 	/// <summary>The strip of tabs of unpinned panes along an edge; hidden, since unpinned panes are shown docked.</summary>
-	public class UnpinnedTabArea : Panel
+	public class UnpinnedTabArea : DockContainerBase
 	{
-		private UltraDockManager m_Owner;
-
-		public UltraDockManager Owner
-		{
-			get { return m_Owner; }
-			set
-			{
-				m_Owner = value;
-				if( m_Owner != null ) {
-					m_Owner.RegisterContainer(this);
-				}
-			}
-		}
 	}
 }

@@ -48,18 +48,7 @@ namespace Infragistics.Win.UltraWinEditors
 			set
 			{
 				m_BorderStyle = value;
-				switch( value ) {
-					case UIElementBorderStyle.None:
-						base.BorderStyle = System.Windows.Forms.BorderStyle.None;
-						break;
-					case UIElementBorderStyle.Raised:
-					case UIElementBorderStyle.Inset:
-						base.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-						break;
-					default:
-						base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-						break;
-				}
+				base.BorderStyle = AppearanceSlot.ToBorderStyle(value, System.Windows.Forms.BorderStyle.FixedSingle);
 			}
 		}
 

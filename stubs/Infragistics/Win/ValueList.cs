@@ -39,18 +39,11 @@ namespace Infragistics.Win
 	/// <summary>One entry of a ValueList.</summary>
 	public class ValueListItem
 	{
-		private readonly object m_DataValue;
 		private readonly string m_DisplayText;
 
-		public ValueListItem(object dataValue, string displayText)
+		public ValueListItem(string displayText)
 		{
-			m_DataValue = dataValue;
 			m_DisplayText = displayText;
-		}
-
-		public object DataValue
-		{
-			get { return m_DataValue; }
 		}
 
 		public string DisplayText
@@ -77,7 +70,7 @@ namespace Infragistics.Win
 
 		public ValueListItem Add(object dataValue, string displayText)
 		{
-			ValueListItem item = new ValueListItem(dataValue, displayText);
+			ValueListItem item = new ValueListItem(displayText);
 			m_Items.Add(item);
 			return item;
 		}

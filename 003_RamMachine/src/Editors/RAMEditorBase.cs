@@ -180,7 +180,7 @@ namespace RamMachine.Editors
 		}
 
 		/// <summary>
-		/// Saves the program, asking a new one for its file name; clears Modified once saved.
+		/// Saves the program and clears Modified; a save that does not happen leaves it set.
 		/// </summary>
 		protected virtual void SaveProgram()
 		{

@@ -584,11 +584,7 @@ namespace RamMachine.Tests
 			{
 				change((RamMachine.Forms.Options)options);
 				// A new timer: Mono does not tick a timer again while its tick handler runs.
-				Answering(message =>
-				{
-					messages.Add(MessageText(message));
-					message.DialogResult = DialogResult.OK;
-				}, () => ((Button)Field(options, button)).PerformClick());
+				messages.AddRange(Answering(DialogResult.OK, () => ((Button)Field(options, button)).PerformClick()));
 			}, () => Click(main, "tools_options"));
 			return messages;
 		}

@@ -67,6 +67,13 @@ namespace RamMachine.Tests
 					grid.FixOneAddress(500);
 					grid.UpdateGridFromMetadata();
 					Assert.True(grid.GetRowIndexWithAddress(500) >= 0);
+
+					// With five rows, two neighbouring fixed addresses show once each, in order.
+					form.ClientSize = new System.Drawing.Size(600, 200);
+					Application.DoEvents();
+					grid.FixTwoAddresses(10, 11);
+					grid.UpdateGridFromMetadata();
+					Assert.Equal(new[] { "0", "10", "11", "12", "13" }, Enumerable.Range(0, 5).Select(i => grid.GetMemoryAddressAtRowIndex(i).ToString()));
 				}
 			});
 		}

@@ -554,6 +554,7 @@ namespace RamMachine.Controls {
 				m_VisibleMemoryCellsManager.ShowMemoryStartingFrom(dialog.MemoryAddress);
 				UpdateGridFromMetadata();
 			}
+			dialog.Dispose();
 		}
 
 		private void btnUp_Click(object sender, System.EventArgs e) {

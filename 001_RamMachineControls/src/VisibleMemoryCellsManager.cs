@@ -332,12 +332,12 @@ namespace RamMachine.Controls {
                         m_FixedMemoryAddress1);
                 }
                 // Checked against the first two ranges. When the higher address is already
-                // visible, the last range shows addresses from 2k+1.
+                // visible, the last range continues the second one.
                 if (m_MemoryAddresses.ContainsKey(m_FixedMemoryAddress2)) {
                     AddMemoryAddressMapping(
                         (numberOfCellsForEachRange << 1) + 1,
                         CurrentlyVisibleRowsCount - 1,
-                        (numberOfCellsForEachRange << 1) + 1);
+                        GetMemoryAddress(numberOfCellsForEachRange << 1) + 1);
                 }
                 else {
                     AddMemoryAddressMapping(
@@ -358,7 +358,9 @@ namespace RamMachine.Controls {
                     AddMemoryAddressMapping(
                         1, intervalSize, m_FixedMemoryAddress1);
                 }
-                if (m_MemoryAddresses.ContainsKey(m_FixedMemoryAddress1)) {
+                // When the higher address already shows in the first range, the second range
+                // continues it.
+                if (!m_MemoryAddresses.ContainsKey(m_FixedMemoryAddress2)) {
                     AddMemoryAddressMapping(
                         intervalSize + 1,
                         CurrentlyVisibleRowsCount - 1,
@@ -368,7 +370,7 @@ namespace RamMachine.Controls {
                     AddMemoryAddressMapping(
                         intervalSize + 1,
                         CurrentlyVisibleRowsCount - 1,
-                        intervalSize + 1);
+                        GetMemoryAddress(intervalSize) + 1);
                 }
             }
         }

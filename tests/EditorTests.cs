@@ -117,11 +117,23 @@ namespace RamMachine.Tests
 		}
 
 		/// <summary>
-		/// A key pressed in the program grid, as its KeyDown handler gets it.
+		/// A key pressed in the program grid, as its KeyDown handler gets it, with its Shift and Ctrl
+		/// held in the key state that Mono's Control.ModifierKeys reads.
 		/// </summary>
 		private static void Key(RAMCodeEditor editor, Keys keys)
 		{
-			Call(ProgramView(editor), "ultraGrid1_KeyDown", Grid(editor), new KeyEventArgs(keys));
+			object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", Members).GetValue(null);
+			byte[] state = (byte[])Field(keyboard, "key_state_table");
+			state[(int)Keys.ShiftKey] = (byte)((keys & Keys.Shift) != 0 ? 0x80 : 0);
+			state[(int)Keys.ControlKey] = (byte)((keys & Keys.Control) != 0 ? 0x80 : 0);
+			try
+			{
+				Call(ProgramView(editor), "ultraGrid1_KeyDown", Grid(editor), new KeyEventArgs(keys));
+			}
+			finally
+			{
+				state[(int)Keys.ShiftKey] = state[(int)Keys.ControlKey] = 0;
+			}
 			Application.DoEvents();
 		}
 
@@ -187,6 +199,13 @@ namespace RamMachine.Tests
 				Assert.Equal(new[] { "x:STORE 2", ":LOAD =5", ":HALT " }, Lines(editor));
 				Assert.Equal("\tLOAD =5\t; five\nx:\tSTORE 2\n", Clipboard.GetText());
 				Assert.Equal("prog*", editor.Text);
+
+				SelectRows(editor, 2);
+				Key(editor, Keys.Control | Keys.Insert);
+				Assert.Equal("\tHALT\n", Clipboard.GetText());
+				SelectRows(editor, 0);
+				Key(editor, Keys.Shift | Keys.Insert);
+				Assert.Equal(new[] { ":HALT ", "x:STORE 2", ":LOAD =5", ":HALT " }, Lines(editor));
 			});
 		}
 

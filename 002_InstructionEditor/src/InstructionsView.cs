@@ -488,7 +488,7 @@ namespace InstructionEditor
                 // Commands with no text form are left out of the dropdown.
                 if (instructionName != string.Empty)
                 {
-                    valueList.ValueListItems.Add(1, RAMValidCommands.Instance()[i].TextVersion);
+                    valueList.ValueListItems.Add(instructionName, RAMValidCommands.Instance()[i].TextVersion);
                 }
             }
 
@@ -532,12 +532,12 @@ namespace InstructionEditor
 
         private bool IsPasteOperation(KeyEventArgs e)
         {
-            return e.Modifiers == Keys.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.Insert);
+            return (e.Modifiers == Keys.Control && e.KeyCode == Keys.V || e.Modifiers == Keys.Shift && e.KeyCode == Keys.Insert);
         }
 
         private bool IsCopyOperation(KeyEventArgs e)
         {
-            return (e.Modifiers == Keys.Control && e.KeyCode == Keys.C || e.Modifiers == Keys.Shift && e.KeyCode == Keys.Insert);
+            return e.Modifiers == Keys.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert);
         }
         private bool IsCutOperation(KeyEventArgs e)
         {

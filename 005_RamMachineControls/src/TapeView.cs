@@ -188,10 +188,10 @@ namespace RamMachine.Controls
 				value = System.Math.Max(value, 0);
 
 				m_FirstVisibleFieldIndex = value;
-				// The left and start buttons are disabled exactly when the view is at field 0;
+				// The left and start buttons are disabled when the view is at field 0 or locked;
 				// LockControl keeps this rule when unlocking.
-				goLeft.Enabled = (value!=0);
-				goToBegin.Enabled = (value!=0);
+				goLeft.Enabled = (value!=0) && !m_IsControlLocked;
+				goToBegin.Enabled = (value!=0) && !m_IsControlLocked;
 
 				UpdateDataFromTape();
 
@@ -665,6 +665,8 @@ namespace RamMachine.Controls
 
 			this.Controls.Remove(controlSet.Label);
 			this.Controls.Remove(controlSet.Editor);
+			controlSet.Label.Dispose();
+			controlSet.Editor.Dispose();
 		}
 
 		/// <summary>

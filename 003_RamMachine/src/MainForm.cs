@@ -656,6 +656,7 @@ namespace RamMachine
 			
 			//SHOW ABOUT BOX
 			aboutBox.ShowDialog(this);			
+			aboutBox.Dispose();
 
 		}
 
@@ -678,6 +679,7 @@ namespace RamMachine
 				//APPLY THE OPTIONS TO THE UI
 				ApplyOptionsToUI();
 			}
+			options.Dispose();
 		}
 
 
@@ -782,6 +784,7 @@ namespace RamMachine
 					this.ToolHandler_OpenFile(null);
 					break;
 			}
+			helloWindow.Dispose();
 
 		}
 		#endregion
@@ -819,11 +822,13 @@ namespace RamMachine
 			if(printDocument == null) 
 				return;
 
+			// SAME SETTINGS AS THE PREVIEW, SO PRINTING AND PREVIEW AGREE. THEY ARE SET BEFORE THE
+			// DIALOG TAKES THE DOCUMENT, SO THE DIALOG CHANGES THE SETTINGS THE DOCUMENT PRINTS WITH.
+			printDocument.DefaultPageSettings=PageSetupDialog.PageSettings; 
+			printDocument.PrinterSettings=PageSetupDialog.PrinterSettings;
+
 			//USE WINDOWS PRINT DIALOG UNDERLYING GRAPHICS
 			PrintDialog.Document=printDocument;
-			// SAME SETTINGS AS THE PREVIEW, SO PRINTING AND PREVIEW AGREE.
-			PrintDialog.Document.DefaultPageSettings=PageSetupDialog.PageSettings; 
-			PrintDialog.Document.PrinterSettings=PageSetupDialog.PrinterSettings;
 
 			//SHOW THE PRINT DIALOG
 			if(DialogResult.OK == PrintDialog.ShowDialog(this))

@@ -118,6 +118,7 @@ namespace RamMachine.Editors
 			// forceClose saves and closes the program without asking the user.
 			if (forceClose)
 			{
+				UpdateProgramData();
 				Program.Save();
 				Program.Close();
 			}
@@ -166,7 +167,10 @@ namespace RamMachine.Editors
 
 			Program.Close();
 			// Balances the registration done in the Load handler.
-			MainForm.Instance.OpenedEditors.Remove(this);
+			if (MainForm.Instance != null)
+			{
+				MainForm.Instance.OpenedEditors.Remove(this);
+			}
 		}
 
 		private void RAMEditorBase_Load(object sender, System.EventArgs e)

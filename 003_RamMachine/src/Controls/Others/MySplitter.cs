@@ -17,11 +17,13 @@ namespace RamMachine.Controls.Others
             Graphics g = e.Graphics;
             SolidBrush sb = new SolidBrush(BackColor);
             g.FillRectangle(sb, 0, 0, Width, Height);
+            sb.Dispose();
 
             Pen p = new Pen(m_BorderColor);
             g.DrawLine(p,0,0,0,Height);
             // Width-1 is the last pixel column inside the control.
             g.DrawLine(p,Width-1,0,Width-1,Height);
+            p.Dispose();
         }
 
         /// <summary>

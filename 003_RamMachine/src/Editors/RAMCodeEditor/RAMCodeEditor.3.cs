@@ -580,11 +580,13 @@ namespace RamMachine.Editors.RAMCodeEditor
 				// If user canceled, then return
 				MemoryExport dlg = new MemoryExport();
 				if (dlg.ShowDialog(this) != DialogResult.OK) {
+					dlg.Dispose();
 					return null;
 				}
 
 				// Set memory data
 				m_MemoryPreview.SetMemoryData(m_Machine.Memory, dlg.FirstAddress, dlg.LastAddress);
+				dlg.Dispose();
 
 				m_MemoryPreview.Visible = true;
 

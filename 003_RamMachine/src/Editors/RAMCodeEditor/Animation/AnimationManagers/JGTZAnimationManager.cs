@@ -151,6 +151,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
         {
             // Only the first sub-animation is started here; each later one is started by
             // GoToNextFrame at the moment its stage is entered.
+            m_AnimationStage = 0;
             m_ProcessorToMemoryPipeAnimation.StartAnimation();
         }
 

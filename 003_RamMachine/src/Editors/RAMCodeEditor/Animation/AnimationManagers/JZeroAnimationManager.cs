@@ -91,6 +91,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
 
         protected override void Init()
         {
+            m_AnimationStage = StageMemoryAnimation;
             m_ProcessorToMemoryPipeAnimation.StartAnimation();
         }
 

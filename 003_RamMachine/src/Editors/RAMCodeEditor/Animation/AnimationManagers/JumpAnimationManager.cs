@@ -69,6 +69,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
 
         protected override void Init()
         {
+            m_AnimationStage = 0;
             m_JumpBoardAnimation.StartAnimation();
         }
 

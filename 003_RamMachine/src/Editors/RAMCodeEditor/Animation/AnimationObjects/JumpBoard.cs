@@ -62,6 +62,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 
             SolidBrush bgBrush = new SolidBrush(backgroundColour);
             g.FillRectangle(bgBrush, drawRectangle);
+            bgBrush.Dispose();
 
             // The text blinks, showing on odd steps only, and stays on from step 10.
             if (drawAll || animationStep >= 10 || ((animationStep & 1) == 1))

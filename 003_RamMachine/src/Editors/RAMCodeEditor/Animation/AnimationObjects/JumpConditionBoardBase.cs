@@ -124,6 +124,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             }
             SolidBrush brush = new SolidBrush(colour);
             g.FillRectangle(brush, boardBackground);            
+            brush.Dispose();
             g.DrawString(ConditionText, m_AnimationHelper.m_Editor.AnimationCanvas.Font, Brushes.Black, textOriginXInBoardBackground, textOriginYInBoardBackground);
 
 
@@ -137,6 +138,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             }
             brush = new SolidBrush(colour);
             g.FillRectangle(brush, boardBackgroundTrue);
+            brush.Dispose();
             g.DrawString(m_TrueText, m_AnimationHelper.m_Editor.AnimationCanvas.Font, Brushes.Black, textOriginXInBoardBackgroundTrue, textOriginYInBoardBackgroundTrue);
 
             // Backgroud False
@@ -148,6 +150,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             }
             brush = new SolidBrush(colour);
             g.FillRectangle(brush, boardBackgroundFalse);            
+            brush.Dispose();
             g.DrawString(m_FalseText, m_AnimationHelper.m_Editor.AnimationCanvas.Font, Brushes.Black, textOriginXInBoardBackgroundFalse, textOriginYInBoardBackgroundFalse);
 
             // Borders

@@ -295,12 +295,15 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
                 return false;
             }
 
-            g.FillPath(ShadowColour, GetShadowPath(points));
+            GraphicsPath shadowPath = GetShadowPath(points);
+            g.FillPath(ShadowColour, shadowPath);
+            shadowPath.Dispose();
 
             GraphicsPath path = new GraphicsPath(FillMode.Winding);
             path.AddLines(points);
             g.FillPath(pipeColour, path);
             g.DrawPath(Pens.Black, path);
+            path.Dispose();
 
             return (points.Length & 1) == 0;
         }

@@ -192,9 +192,8 @@ namespace RamMachine.CommandLine
 					stream.WriteLine("");
 				}
 
-				Machine machine = m_Machine;
 				ComplexityReportExportHelper helper = new ComplexityReportExportHelper(
-					machine.TimeComplexityReport, machine.SpaceComplexityReport);
+					m_Machine.TimeComplexityReport, m_Machine.SpaceComplexityReport);
 				helper.Export(stream);
 
 				// The time written here is the span measured in Run, which covers only

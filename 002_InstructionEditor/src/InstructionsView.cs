@@ -553,7 +553,7 @@ namespace InstructionEditor
         }
         private bool IsEnterOperation(KeyEventArgs e)
         {
-            return e.KeyCode == Keys.Return || e.KeyCode == Keys.Return;
+            return e.KeyCode == Keys.Return;
         }
 
         // Arrows
@@ -1105,18 +1105,18 @@ namespace InstructionEditor
             }
             else
             {
-                int enableBreakpointInSelectedRows = 0;
+                int rowsWithBreakpoint = 0;
                 foreach (UltraGridRow row in this.ultraGrid1.Selected.Rows)
                 {
                     if ((bool)row.Cells[m_ColumnBreakpoint].Value)
                     {
-                        enableBreakpointInSelectedRows++;
+                        rowsWithBreakpoint++;
                     }
                 }
 
                 // If every selected row already has a breakpoint, all are cleared. Otherwise all
                 // are set. Example: 3 selected with 2 set sets all three.
-                bool setBreakpoint = enableBreakpointInSelectedRows < this.ultraGrid1.Selected.Rows.Count;
+                bool setBreakpoint = rowsWithBreakpoint < this.ultraGrid1.Selected.Rows.Count;
 
                 foreach (UltraGridRow row in this.ultraGrid1.Selected.Rows)
                 {
@@ -1135,13 +1135,12 @@ namespace InstructionEditor
             get
             {
                 // Indexed by grid row index, one entry per row.
-                bool[] arr = new bool[ultraGrid1.Rows.Count];
+                bool[] breakpoints = new bool[ultraGrid1.Rows.Count];
                 foreach (UltraGridRow row in this.ultraGrid1.Rows)
                 {
-                    bool breakPoint = (bool)row.Cells[m_ColumnBreakpoint].Value;
-                    arr[row.Index] = breakPoint;
+                    breakpoints[row.Index] = (bool)row.Cells[m_ColumnBreakpoint].Value;
                 }
-                return arr;
+                return breakpoints;
             }
         }
 
@@ -1177,7 +1176,7 @@ namespace InstructionEditor
             }
         }
 
-        protected internal void UpdateRowIcon(UltraGridRow selectedRow, bool setBreakpoint)
+        protected internal void UpdateRowIcon(UltraGridRow row, bool setBreakpoint)
         {
             Image image = null;
             if (setBreakpoint)
@@ -1186,7 +1185,7 @@ namespace InstructionEditor
                 image = this.imageList1.Images[0];
             }
 
-            selectedRow.RowSelectorAppearance.Image = image;
+            row.RowSelectorAppearance.Image = image;
         }
 
         protected internal void RefreshLineNumbers(bool suspendLayout)
@@ -1228,7 +1227,7 @@ namespace InstructionEditor
             IDataObject iData = Clipboard.GetDataObject();
             if (iData.GetDataPresent(DataFormats.Text))
             {
-                string pastedText = (string)iData.GetData(DataFormats.Text).ToString();
+                string pastedText = iData.GetData(DataFormats.Text).ToString();
                 PasteProgram(pastedText, activeRowIndex);
                 return true;
             }

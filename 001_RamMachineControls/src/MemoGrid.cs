@@ -367,16 +367,15 @@ namespace RamMachine.Controls {
 		/// at every group boundary.
 		/// </summary>
 		private void ColourMemoryAddressCells(int accumulatorRowIndex) {
-			int firstFixedGroupMaximumIndex = -1;
-			int secondFixedGroupMaximumIndex = -1;
-			int fixedGroups = NumberOfVisibleFixedGroups;
-			switch( fixedGroups ) {
+			int firstGroupStartRowIndex = -1;
+			int secondGroupStartRowIndex = -1;
+			switch( NumberOfVisibleFixedGroups ) {
 				case 1:
-					firstFixedGroupMaximumIndex = GetVisibleGroupStartRowIndex(1);
+					firstGroupStartRowIndex = GetVisibleGroupStartRowIndex(1);
 					break;
 				case 2:
-					firstFixedGroupMaximumIndex = GetVisibleGroupStartRowIndex(1);
-					secondFixedGroupMaximumIndex = GetVisibleGroupStartRowIndex(2);
+					firstGroupStartRowIndex = GetVisibleGroupStartRowIndex(1);
+					secondGroupStartRowIndex = GetVisibleGroupStartRowIndex(2);
 					break;
 				case 0:
 				default:
@@ -394,22 +393,22 @@ namespace RamMachine.Controls {
 						currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex, CurrentlyVisibleRowsCount);
 						break;
 					case 1:
-						if( rowIndex < firstFixedGroupMaximumIndex ) {
-							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex, firstFixedGroupMaximumIndex);
+						if( rowIndex < firstGroupStartRowIndex ) {
+							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex, firstGroupStartRowIndex);
 						}
 						else {
-							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - firstFixedGroupMaximumIndex, CurrentlyVisibleRowsCount - firstFixedGroupMaximumIndex);
+							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - firstGroupStartRowIndex, CurrentlyVisibleRowsCount - firstGroupStartRowIndex);
 						}
 						break;
 					case 2:
-						if( rowIndex < firstFixedGroupMaximumIndex ) {
-							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex, firstFixedGroupMaximumIndex);
+						if( rowIndex < firstGroupStartRowIndex ) {
+							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex, firstGroupStartRowIndex);
 						}
-						else if( rowIndex < secondFixedGroupMaximumIndex ) {
-							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - firstFixedGroupMaximumIndex, secondFixedGroupMaximumIndex - firstFixedGroupMaximumIndex);
+						else if( rowIndex < secondGroupStartRowIndex ) {
+							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - firstGroupStartRowIndex, secondGroupStartRowIndex - firstGroupStartRowIndex);
 						}
 						else {
-							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - secondFixedGroupMaximumIndex, CurrentlyVisibleRowsCount - secondFixedGroupMaximumIndex);
+							currentRow.Cells[0].Appearance.BackColor = GetProperAddressCellColour(rowIndex - secondGroupStartRowIndex, CurrentlyVisibleRowsCount - secondGroupStartRowIndex);
 						}
 						break;
 				}
@@ -542,7 +541,7 @@ namespace RamMachine.Controls {
 		private void btnDown_Click(object sender, System.EventArgs e) {
 			Integer address = m_VisibleMemoryCellsManager.GetMemoryAddress(0);
 
-			m_VisibleMemoryCellsManager.ShowMemoryStartingFrom(address + (Integer)1);
+			m_VisibleMemoryCellsManager.ShowMemoryStartingFrom(address + 1);
 			UpdateGridFromMetadata();
 		}
 
@@ -560,9 +559,9 @@ namespace RamMachine.Controls {
 		private void btnUp_Click(object sender, System.EventArgs e) {
 			Integer address = m_VisibleMemoryCellsManager.GetMemoryAddress(0);
 			// Scrolling up stops once address 0 is the first row.
-			if( address > (Integer)0 ) {
+			if( address > 0 ) {
 				
-				m_VisibleMemoryCellsManager.ShowMemoryStartingFrom(address - (Integer)1);
+				m_VisibleMemoryCellsManager.ShowMemoryStartingFrom(address - 1);
 				UpdateGridFromMetadata();
 			}
 		}

@@ -232,7 +232,7 @@ namespace RamMachine.Controls.PrintPreview
                 GetMemoryValue(memory, currentAddress, out memoryValue);
                 row[1] = memoryValue;
 
-                currentAddress += (Integer)1;
+                currentAddress += 1;
             } while (currentAddress <= lastAddress);
 
             this.memoryTop.UpdateData();

@@ -274,7 +274,7 @@ namespace RamMachine.Controls
 			return GetTapeFieldPosition(fieldIndex, true);
 		}
 
-		private Point GetTapeFieldPosition(int fieldIndex, bool getTextBoxPosition)
+		private Point GetTapeFieldPosition(int fieldIndex, bool getNumberPosition)
 		{
 			// Returns (-1, -1) for a field that is scrolled out of view; callers must check for
 			// it.
@@ -287,9 +287,9 @@ namespace RamMachine.Controls
 			// this.Left turns it into parent coordinates.
 			int pos = set.Editor.Left + set.Editor.Width/2;
 			int top = this.Top;
-			// For the input tape the number point is on the bottom edge and the editor point on
+			// For the input tape the editor point is on the bottom edge and the number point on
 			// the top edge; the output tape is the other way round.
-			if ((m_IsItInputTape && !getTextBoxPosition) || (!m_IsItInputTape && getTextBoxPosition))
+			if ((m_IsItInputTape && !getNumberPosition) || (!m_IsItInputTape && getNumberPosition))
 				top+=this.Height;
 
 			return new Point(this.Left + pos, top);
@@ -678,7 +678,7 @@ namespace RamMachine.Controls
 				return;
 
 			// deklaracje galobalne dla petli
-			int width, x, temp;
+			int width, x, slotX;
 
 			// Slots fill the space between the left and right buttons.
 			int availableSpace = goRight.Location.X - (goLeft.Location.X + goLeft.Width) - 1 - m_ControlsMargin;
@@ -694,17 +694,17 @@ namespace RamMachine.Controls
 			// offsets 0, 33 and 66.
 			width = availableSpace / m_ControlsCount - m_ControlsMargin;
 			x =  goLeft.Location.X + goLeft.Width + m_ControlsMargin;
-			temp = x;
+			slotX = x;
 
 			for (int i=0;i<m_ControlsCount;i++)
 			{
 				if (i==m_ControlsCount-1)
 				{
-					width = availableSpace - (temp - x) - m_ControlsMargin;
+					width = availableSpace - (slotX - x) - m_ControlsMargin;
 				}
 
-				label = GetNewLabel(i, temp, width, m_IsItInputTape);
-				editor = GetNewTextField(i, temp, width, m_IsItInputTape);
+				label = GetNewLabel(i, slotX, width, m_IsItInputTape);
+				editor = GetNewTextField(i, slotX, width, m_IsItInputTape);
 
 				// Existing sets are only moved and resized; the controls, list entry and handler
 				// are added only for a new index.
@@ -721,7 +721,7 @@ namespace RamMachine.Controls
 				}
 
 				// Advances by the label width because label and editor share x and width.
-				temp+= label.Width + m_ControlsMargin;
+				slotX+= label.Width + m_ControlsMargin;
 			}
 
 			this.ResumeLayout(false);
@@ -759,25 +759,25 @@ namespace RamMachine.Controls
 			UltraLabel template = (prepareForInputTape) ? labelTemplateInput : labelTemplateOutput;
 
 			bool isNew;
-			UltraLabel temp = TryGetExistingLabelOrCreateNew(controlNr, out isNew);
+			UltraLabel label = TryGetExistingLabelOrCreateNew(controlNr, out isNew);
 
 			if (isNew)
 			{
-				temp.Enabled = template.Enabled;
-				temp.Appearance = template.Appearance;
-				temp.BorderStyleOuter = template.BorderStyleOuter;
+				label.Enabled = template.Enabled;
+				label.Appearance = template.Appearance;
+				label.BorderStyleOuter = template.BorderStyleOuter;
 
 				// Template settings are copied only onto a new label; an existing label keeps the
 				// ones it was built with.
-				temp.Name = "label" + controlNr;
-				temp.TabIndex = 10 + controlNr;
-				temp.Text = string.Empty;
-				temp.WrapText = template.WrapText;
+				label.Name = "label" + controlNr;
+				label.TabIndex = 10 + controlNr;
+				label.Text = string.Empty;
+				label.WrapText = template.WrapText;
 			}
 
-			temp.Location = new Point(x, template.Top);
-			temp.Size = new Size(width, template.Height);
-			return temp;
+			label.Location = new Point(x, template.Top);
+			label.Size = new Size(width, template.Height);
+			return label;
 		}
 
 		/// <summary>
@@ -812,37 +812,37 @@ namespace RamMachine.Controls
 			UltraTextEditor template = (prepareForInputTape) ? fieldTemplateInput : fieldTemplateOutput;
 
 			bool isNew;
-			UltraTextEditor temp = TryGetExistingEditorOrCreateNew(controlNr, out isNew);
+			UltraTextEditor editor = TryGetExistingEditorOrCreateNew(controlNr, out isNew);
 
 			if (isNew)
 			{
-				temp.BeginInit();
+				editor.BeginInit();
 
-				temp.NullText = template.NullText;
-				temp.NullTextAppearance = template.NullTextAppearance;
+				editor.NullText = template.NullText;
+				editor.NullTextAppearance = template.NullTextAppearance;
 
-				temp.MaxLength = template.MaxLength;
-				temp.Enabled = template.Enabled;
-				temp.Appearance = template.Appearance;
-				temp.BorderStyle = template.BorderStyle;
-				temp.TabIndex = 10 + controlNr;
-				temp.Name = "field" + controlNr;
+				editor.MaxLength = template.MaxLength;
+				editor.Enabled = template.Enabled;
+				editor.Appearance = template.Appearance;
+				editor.BorderStyle = template.BorderStyle;
+				editor.TabIndex = 10 + controlNr;
+				editor.Name = "field" + controlNr;
 
-				temp.Text = null;
+				editor.Text = null;
 				// The tag holds the slot index, not the tape field, so the handler adds the
 				// current scroll offset.
-				temp.Tag = controlNr;				
+				editor.Tag = controlNr;				
 			}
 
 			// Output editors are always read-only; input editors then follow the lock state.
-			temp.ReadOnly = !prepareForInputTape;
-			temp.Location = new Point(x, template.Top);
-			temp.Size = new Size(width, template.Height);
+			editor.ReadOnly = !prepareForInputTape;
+			editor.Location = new Point(x, template.Top);
+			editor.Size = new Size(width, template.Height);
 
 			if (prepareForInputTape)
-				temp.ReadOnly = m_IsControlLocked;
-			temp.EndInit();
-			return temp;
+				editor.ReadOnly = m_IsControlLocked;
+			editor.EndInit();
+			return editor;
 		}
 		#endregion
 
@@ -871,13 +871,13 @@ namespace RamMachine.Controls
 			// Ma dwa zadania:
 			// 1) zapisanie tekstu do taœmy
 			// 2) reparsowanie tekstu w celu przetwowrzenia go na liczbê
-			UltraTextEditor temp = sender as UltraTextEditor;
+			UltraTextEditor editor = sender as UltraTextEditor;
 			// The slot index plus the scroll offset gives the tape field shown by this editor.
-			int field = (int)temp.Tag + FirstVisibleFieldIndex;
+			int field = (int)editor.Tag + FirstVisibleFieldIndex;
 
 			if (m_Tape!=null)
-				m_Tape[field] = Integer.GetParsedInteger(temp.Text);
-			temp.Text = Integer.GetParsedIntegerAsString(temp.Text);
+				m_Tape[field] = Integer.GetParsedInteger(editor.Text);
+			editor.Text = Integer.GetParsedIntegerAsString(editor.Text);
 		}
 
 		/// <summary>

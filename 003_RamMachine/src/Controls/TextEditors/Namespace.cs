@@ -1,7 +1,7 @@
 namespace RamMachine.Controls.TextEditors
 {
 	/// <summary>
-	/// RAMCodeEditor.3.cs imports this namespace without using anything from it; a namespace with
+	/// RAMCodeEditor.Handlers.cs imports this namespace without using anything from it; a namespace with
 	/// no type is not emitted, so this one type keeps it in existence.
 	/// </summary>
 	internal static class ControlsTextEditorsNamespace

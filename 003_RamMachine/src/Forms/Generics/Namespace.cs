@@ -1,7 +1,7 @@
 namespace RamMachine.Forms.Generics
 {
 	/// <summary>
-	/// Options.3.cs imports this namespace without using anything from it; a namespace with no
+	/// Options.Settings.cs imports this namespace without using anything from it; a namespace with no
 	/// type is not emitted, so this one type keeps it in existence.
 	/// </summary>
 	internal static class FormsGenericsNamespace

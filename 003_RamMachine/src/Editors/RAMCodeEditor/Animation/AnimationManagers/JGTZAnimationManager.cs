@@ -117,20 +117,20 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     break;
                 case 2:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, 0);
-                    int JumpBoardPositionResult;
+                    int jumpPositionX;
                     // The board is redrawn static; its out value gives the X where the jump board
                     // must start, so both boards stay side by side.
-                    m_JGTZBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out JumpBoardPositionResult, out m_LastConditionResult);
+                    m_JGTZBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out jumpPositionX, out m_LastConditionResult);
                     // Jump board sits the fixed board gap to the right of the condition board's
                     // result position.
-                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, JumpBoardPositionResult + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
+                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, jumpPositionX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
                     m_LastResultInThisStage = m_ProcessorToProgramLinePipeAnimation.DrawAnimation(g, width, height, PipeColour4, m_ProgramLineIndex, false);
                     break;
                 case 3:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, 0);
-                    int programLinePipeDestinationX;
-                    m_JGTZBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out programLinePipeDestinationX, out m_LastConditionResult);
-                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, programLinePipeDestinationX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
+                    int finalJumpPositionX;
+                    m_JGTZBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out finalJumpPositionX, out m_LastConditionResult);
+                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, finalJumpPositionX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
                     m_AnimationHelper.m_ProcessorToProgramLinePipe.DrawAll(g, width, height, PipeColour4, m_ProgramLineIndex);
                     // Hold frame: with the counter reset to 0 on entering this stage and
                     // incremented once per tick, the finished jump stays visible for five more

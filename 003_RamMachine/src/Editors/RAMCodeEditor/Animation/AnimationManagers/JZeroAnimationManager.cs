@@ -78,9 +78,9 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     break;
                 case StageFinish:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, (Integer)0);
-                    int _jumpPositionX;
-                    m_JZeroBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out _jumpPositionX, out m_LastConditionResult);
-                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, _jumpPositionX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
+                    int finalJumpPositionX;
+                    m_JZeroBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out finalJumpPositionX, out m_LastConditionResult);
+                    m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, finalJumpPositionX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);
                     m_AnimationHelper.m_ProcessorToProgramLinePipe.DrawAll(g, width, height, PipeColour4, m_ProgramLineIndex);
                     // Holds the final picture for five frames, counted up by GoToNextFrame, before
                     // reporting the animation as done.

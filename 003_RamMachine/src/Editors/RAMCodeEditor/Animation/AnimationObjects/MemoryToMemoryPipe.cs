@@ -79,9 +79,9 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 
             // The outline offsets depend on whether the pipe runs downward (start above end) or
             // upward, so the corners bend the right way in each case.
-            bool directionKind = middlePoints[0].Y < middlePoints[3].Y;
+            bool isDownward = middlePoints[0].Y < middlePoints[3].Y;
 
-            if (directionKind)
+            if (isDownward)
             {
                 // Eleven points walk out along one edge to the arrow tip at middlePoints[3] and
                 // back along the other edge, each corner pushed out by customPathRadius.
@@ -144,9 +144,9 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             int originalPointsLength = pipehapePoints.Length;
             // Index where the copied tail begins; for example, with 6 required points this is 11 -
             // 3 = 8, so points 8, 9 and 10 are copied.
-            int pointsLengthPart = originalPointsLength - firstPartLength;
+            int tailIndex = originalPointsLength - firstPartLength;
             for (int pointIndex = 0; pointIndex < firstPartLength; pointIndex++)
-                transferedPoints[firstPartLength + pointIndex] = pipehapePoints[pointsLengthPart++];
+                transferedPoints[firstPartLength + pointIndex] = pipehapePoints[tailIndex++];
 
             return transferedPoints;
         }

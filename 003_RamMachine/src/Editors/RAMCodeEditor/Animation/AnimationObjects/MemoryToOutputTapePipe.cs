@@ -17,12 +17,12 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 
         private Point[] GetMiddlePointsOfPipe(Integer memoryAddress)
         {
-            Point standardPipeP1 = Editor.MemoryView.GetRowPositionWithAddress(memoryAddress);
-            Point standardPipeP5 = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
+            Point memoryRowPoint = Editor.MemoryView.GetRowPositionWithAddress(memoryAddress);
+            Point outputTapeFieldPoint = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
 
             // A negative X means the memory row or the tape field is not on screen. In that case
             // no pipe is drawn, and Draw and DrawText return false.
-            if (standardPipeP5.X < 0 || standardPipeP1.X < 0)
+            if (outputTapeFieldPoint.X < 0 || memoryRowPoint.X < 0)
             {
                 return null;
             }
@@ -30,13 +30,13 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             // The route runs across to the middle column, then to the middle row between the
             // output tape and the editor, then along to the field's X, and finally to the field
             // itself.
-            Point standardPipeP2 = new Point(MiddleXBetweenMemoryAndProgramEditor, standardPipeP1.Y);
-            Point standardPipeP3 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenOutputTapeAndProgramEditor);
-            Point standardPipeP4 = new Point(standardPipeP5.X, MiddleYBetweenOutputTapeAndProgramEditor);
+            Point middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryRowPoint.Y);
+            Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenOutputTapeAndProgramEditor);
+            Point middlePoint3 = new Point(outputTapeFieldPoint.X, MiddleYBetweenOutputTapeAndProgramEditor);
 
             Point[] points = new Point[]
             {
-                standardPipeP1, standardPipeP2, standardPipeP3, standardPipeP4, standardPipeP5
+                memoryRowPoint, middlePoint1, middlePoint2, middlePoint3, outputTapeFieldPoint
             };
 
             return points;
@@ -117,26 +117,26 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
         /// </summary>
         private bool Draw(Graphics g, int width, int height, Brush pipeColour, Integer memoryAddress, int animationStep, bool drawAll)
         {
-            Point[] standardPipePoints = GetMiddlePointsOfPipe(memoryAddress);
+            Point[] middlePoints = GetMiddlePointsOfPipe(memoryAddress);
 
-            if (standardPipePoints == null)
+            if (middlePoints == null)
             {
                 return false;
             }
 
-            return Draw(g, width, height, pipeColour, animationStep, drawAll, standardPipePoints, PathRadius);
+            return Draw(g, width, height, pipeColour, animationStep, drawAll, middlePoints, PathRadius);
         }
 
         public bool DrawText(Graphics g, int width, int height, Integer memoryAddress, ref string text, int animationStep)
         {
-            Point[] standardPipePoints = GetMiddlePointsOfPipe(memoryAddress);
+            Point[] middlePoints = GetMiddlePointsOfPipe(memoryAddress);
 
-            if (standardPipePoints == null)
+            if (middlePoints == null)
             {
                 return false;
             }
 
-            return base.DrawText(g, width, height, standardPipePoints, ref text, animationStep);
+            return base.DrawText(g, width, height, middlePoints, ref text, animationStep);
         }
     }
 }

@@ -225,25 +225,25 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
                 return null;
             }
 
-            ArrayList st = GetMiddlePointsOfPipeCut(middlePoints, m_NextPipeLengthAnimationStep, animationStep);
-            if (st.Count == 0) {
+            ArrayList cutMiddlePoints = GetMiddlePointsOfPipeCut(middlePoints, m_NextPipeLengthAnimationStep, animationStep);
+            if (cutMiddlePoints.Count == 0) {
                 return null;
             }
 
-            Point lastPointOfCut = (Point) st[st.Count - 1];
+            Point lastPointOfCut = (Point) cutMiddlePoints[cutMiddlePoints.Count - 1];
             // If the cut reached the last middle point the pipe is complete, so every segment is
             // drawn.
-            if (middlePoints.Length == st.Count && middlePoints[middlePoints.Length - 1] == lastPointOfCut) {
-                return GetShapePointsOfPipe(middlePoints, st.Count + 1, customPathRadius);
+            if (middlePoints.Length == cutMiddlePoints.Count && middlePoints[middlePoints.Length - 1] == lastPointOfCut) {
+                return GetShapePointsOfPipe(middlePoints, cutMiddlePoints.Count + 1, customPathRadius);
             }            
 
-            Point[] points = GetShapePointsOfPipe(middlePoints, st.Count - 1, customPathRadius);
+            Point[] points = GetShapePointsOfPipe(middlePoints, cutMiddlePoints.Count - 1, customPathRadius);
             if (points == null) {
                 return null;
             }            
 
-            Point beforeLastShapePoint = GetVector(ref middlePoints[st.Count - 2], ref lastPointOfCut);            
-            Point lastSegmentPointVector = GetVector(ref middlePoints[st.Count - 2], ref middlePoints[st.Count - 1]);
+            Point lastSegmentCutVector = GetVector(ref middlePoints[cutMiddlePoints.Count - 2], ref lastPointOfCut);            
+            Point lastSegmentPointVector = GetVector(ref middlePoints[cutMiddlePoints.Count - 2], ref middlePoints[cutMiddlePoints.Count - 1]);
 
             // The outline runs out along one side and back along the other, so the two points
             // nearest the middle of the array are the tips of the last segment on each side.
@@ -259,12 +259,12 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             // a 120-pixel segment keeps a quarter of it. Only the nonzero axis is scaled, which
             // avoids division by zero.
             if (lastSegmentPointVector.X != 0) {
-                ab.X = ab.X * beforeLastShapePoint.X / lastSegmentPointVector.X;
-                cd.X = cd.X * beforeLastShapePoint.X / lastSegmentPointVector.X;
+                ab.X = ab.X * lastSegmentCutVector.X / lastSegmentPointVector.X;
+                cd.X = cd.X * lastSegmentCutVector.X / lastSegmentPointVector.X;
             }            
             if (lastSegmentPointVector.Y != 0) {
-                ab.Y = ab.Y * beforeLastShapePoint.Y / lastSegmentPointVector.Y;
-                cd.Y = cd.Y * beforeLastShapePoint.Y / lastSegmentPointVector.Y;
+                ab.Y = ab.Y * lastSegmentCutVector.Y / lastSegmentPointVector.Y;
+                cd.Y = cd.Y * lastSegmentCutVector.Y / lastSegmentPointVector.Y;
             }            
 
             b.X = a.X + ab.X;

@@ -28,13 +28,13 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             Point memoryControlPosition = Editor.MemoryView.GetRowPositionWithAddress(memoryAddress);
             if (argumentPosition.X < 0 || memoryControlPosition.X < 0) return null;
 
-            Point memoryControlMilkPoint = new Point(MiddleXBetweenMemoryAndProgramEditor,argumentPosition.Y);
-            Point memoryControlMilkPoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryControlPosition.Y);
+            Point middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor,argumentPosition.Y);
+            Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryControlPosition.Y);
 
             Point[] centerPoints = new[]{
                 argumentPosition,
-                memoryControlMilkPoint,
-                memoryControlMilkPoint2,
+                middlePoint1,
+                middlePoint2,
                 memoryControlPosition
             };
             return centerPoints;
@@ -73,15 +73,15 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             // outline including the tip is returned.
             if (neededCount > allShapePoints.Length) return allShapePoints;
             Point[] requestedPoints = new Point[neededCount];
-            int step = neededCount >> 1;
-            for (int i = 0; i < step; i++)
+            int halfCount = neededCount >> 1;
+            for (int i = 0; i < halfCount; i++)
             {
                 requestedPoints[i] = allShapePoints[i];
             }
-            int restCount = allShapePoints.Length - step;
-            for (int i = 0; i < step; i++)
+            int backIndex = allShapePoints.Length - halfCount;
+            for (int i = 0; i < halfCount; i++)
             {
-                requestedPoints[step + i] = allShapePoints[restCount++];
+                requestedPoints[halfCount + i] = allShapePoints[backIndex++];
             }
 
             return requestedPoints;

@@ -23,18 +23,18 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
         private Point[] GetMiddlePointsOfPipe()
         {
             Point argumentPosition = Editor.GetProcessorArgumentPosition();
-            Point outpoutTapeFieldposition = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
-            if (outpoutTapeFieldposition.X < 0 || argumentPosition.X < 0) return null;
-            Point outpoutTapFieldpositionMilkPoint = new Point(MiddleXBetweenMemoryAndProgramEditor,argumentPosition.Y);
-            Point outpoutTapFieldpositionMilkPoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor,MiddleYBetweenOutputTapeAndProgramEditor );
-            Point outpoutTapFieldpositionMilkPoint3 = new Point(outpoutTapeFieldposition.X,MiddleYBetweenOutputTapeAndProgramEditor);
+            Point outputTapeFieldPosition = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
+            if (outputTapeFieldPosition.X < 0 || argumentPosition.X < 0) return null;
+            Point middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor,argumentPosition.Y);
+            Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor,MiddleYBetweenOutputTapeAndProgramEditor );
+            Point middlePoint3 = new Point(outputTapeFieldPosition.X,MiddleYBetweenOutputTapeAndProgramEditor);
 
             Point[] centerPoints = new[]{
                 argumentPosition,
-                outpoutTapFieldpositionMilkPoint,
-                outpoutTapFieldpositionMilkPoint2,
-                outpoutTapFieldpositionMilkPoint3,
-                outpoutTapeFieldposition,
+                middlePoint1,
+                middlePoint2,
+                middlePoint3,
+                outputTapeFieldPosition,
             };
             return centerPoints;
         }
@@ -78,15 +78,15 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             // outline including the tip is returned.
             if (neededCount > allShapePoints.Length) return allShapePoints;
             Point[] requestedPoints = new Point[neededCount];
-            int step = neededCount >> 1;
-            for (int i = 0; i < step; i++)
+            int halfCount = neededCount >> 1;
+            for (int i = 0; i < halfCount; i++)
             {
                 requestedPoints[i] = allShapePoints[i];
             }
-            int restCount = allShapePoints.Length - step;
-            for (int i = 0; i < step; i++)
+            int backIndex = allShapePoints.Length - halfCount;
+            for (int i = 0; i < halfCount; i++)
             {
-                requestedPoints[step + i] = allShapePoints[restCount++];
+                requestedPoints[halfCount + i] = allShapePoints[backIndex++];
             }
 
             return requestedPoints;

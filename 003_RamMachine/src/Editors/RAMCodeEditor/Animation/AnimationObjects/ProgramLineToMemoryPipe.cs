@@ -16,17 +16,17 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
         /// </summary>
         private Point[] GetMiddlePointsOfPipe(Integer memoryAddress)
         {
-            var processorPoint = Editor.ProgramEditor.GetRowPosition(Machine.CurrentInstructionLineIndex);
+            var programLinePoint = Editor.ProgramEditor.GetRowPosition(Machine.CurrentInstructionLineIndex);
             var memoryPoint = Editor.MemoryView.GetRowPositionWithAddress(memoryAddress);
 
             // A negative X means the row is not shown, so no pipe can be drawn and callers report
             // the pipe as not drawn.
-            if (processorPoint.X < 0 || memoryPoint.X < 0) return null;
+            if (programLinePoint.X < 0 || memoryPoint.X < 0) return null;
 
-            var processorPoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, processorPoint.Y);
-            var memoryPoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryPoint.Y);
+            var middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor, programLinePoint.Y);
+            var middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryPoint.Y);
 
-            return new[] { processorPoint, processorPoint2, memoryPoint2, memoryPoint };
+            return new[] { programLinePoint, middlePoint1, middlePoint2, memoryPoint };
         }
 
         protected override Point[] GetShapePointsOfPipe(Point[] middlePoints, int getFirstSegmentsCount, int customPathRadius = -1)
@@ -35,9 +35,9 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 
             // The corner offsets depend on direction: when memory lies below the program line, the
             // outer and inner edges swap sides at the bends.
-            var shouldTop = middlePoints[0].Y < middlePoints[3].Y;
+            var isMemoryBelowProgramLine = middlePoints[0].Y < middlePoints[3].Y;
 
-            if (shouldTop)
+            if (isMemoryBelowProgramLine)
             {
                 // The outline runs along one edge from the start to the tip at middlePoints[3],
                 // then back along the other edge, so index i and index Length-1-i lie across from

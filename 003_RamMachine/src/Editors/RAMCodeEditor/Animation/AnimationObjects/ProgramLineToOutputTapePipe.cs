@@ -14,17 +14,17 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
         /// </summary>
         private Point[] GetMiddlePointsOfPipe()
         {
-            var processorPoint = Editor.ProgramEditor.GetRowPosition(Machine.CurrentInstructionLineIndex);
-            var memoryPoint = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
+            var programLinePoint = Editor.ProgramEditor.GetRowPosition(Machine.CurrentInstructionLineIndex);
+            var outputTapeFieldPoint = Editor.OutputTape.GetTapeFieldPosition(Editor.OutputTape.CurrentFieldIndex);
 
             // Either end being off screen gives null, so Draw and DrawText return false.
-            if(memoryPoint.X < 0 || processorPoint.X < 0) return null;
+            if(outputTapeFieldPoint.X < 0 || programLinePoint.X < 0) return null;
 
-            var processorPoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, processorPoint.Y);
-            var processorPoint3 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenOutputTapeAndProgramEditor);
-            var memoryPoint2 = new Point(memoryPoint.X, MiddleYBetweenOutputTapeAndProgramEditor);
+            var middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor, programLinePoint.Y);
+            var middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenOutputTapeAndProgramEditor);
+            var middlePoint3 = new Point(outputTapeFieldPoint.X, MiddleYBetweenOutputTapeAndProgramEditor);
 
-            return new[] { processorPoint, processorPoint2, processorPoint3, memoryPoint2, memoryPoint};
+            return new[] { programLinePoint, middlePoint1, middlePoint2, middlePoint3, outputTapeFieldPoint};
         }
 
         protected override Point[] GetShapePointsOfPipe(Point[] middlePoints, int getFirstSegmentsCount, int customPathRadius = -1)

@@ -47,22 +47,22 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             if (segmengtPointsNumber > points.Length) {
                 return points;
             }
-            Point[] p = new Point[segmengtPointsNumber];
-            int l1 = segmengtPointsNumber >> 1;
+            Point[] requestedPoints = new Point[segmengtPointsNumber];
+            int halfCount = segmengtPointsNumber >> 1;
             int k = 0;
-            for (int j = 0; j < l1; j++) {
-                p[k] = points[j];
+            for (int j = 0; j < halfCount; j++) {
+                requestedPoints[k] = points[j];
                 k++;
             }
             // Copies the same number of points from the end of the full outline, so the cut shape
             // closes back along the bottom side.
-            int l2 = points.Length - l1;
-            for (int j = 0; j < l1; j++) {
-                p[k] = points[l2];
+            int backIndex = points.Length - halfCount;
+            for (int j = 0; j < halfCount; j++) {
+                requestedPoints[k] = points[backIndex];
                 k++;
-                l2++;
+                backIndex++;
             }
-            return p;
+            return requestedPoints;
         }
         protected override int AllSegmentsCount {
             get {

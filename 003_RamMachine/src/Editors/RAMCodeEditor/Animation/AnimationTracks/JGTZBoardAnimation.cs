@@ -8,8 +8,8 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
     public class JGTZBoardAnimation : PipeAnimationBase
     {        
         /// <summary>
-        /// Horizontal gap added to the condition board's final step to get the step at which the
-        /// jump board starts.
+        /// Horizontal gap, in pixels, between the condition board's right edge and the jump
+        /// board.
         /// </summary>
         public static int m_XSpaceBetweenConditionBoardAndJumpBoard = 10;
 
@@ -25,7 +25,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
         public bool DrawAnimation(Graphics g, int width, int height, Color backgroundColour1, Color backgroundColour2, Color trueColour1, Color trueColour2, Color falseColour1, Color falseColour2, Color jumpColour, out bool conditionResult)
         {
             conditionResult = false;
-            m_IsDrawingPipeFinished = !m_JGTZBoard.Draw(g, width, height, backgroundColour1, backgroundColour2, trueColour1, trueColour2, falseColour1, falseColour2, out int newAnimationCounterStep, out conditionResult, m_AnimationCounter);
+            m_IsDrawingPipeFinished = !m_JGTZBoard.Draw(g, width, height, backgroundColour1, backgroundColour2, trueColour1, trueColour2, falseColour1, falseColour2, out int conditionBoardRight, out conditionResult, m_AnimationCounter);
             // conditionResult is only meaningful once the condition board has finished drawing.
             if (m_IsDrawingPipeFinished)
             {
@@ -33,7 +33,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
                 // The jump board is drawn only when the condition holds. Otherwise the animation
                 // ends with the condition board.
                 if (conditionResult)
-                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, newAnimationCounterStep+m_XSpaceBetweenConditionBoardAndJumpBoard, m_AnimationTextCounter);
+                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, conditionBoardRight+m_XSpaceBetweenConditionBoardAndJumpBoard, m_AnimationTextCounter);
             }
             
             return m_IsAnimationPlaying;

@@ -21,14 +21,14 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
         {
             conditionResult = false;
             // conditionResult is only meaningful once the zero board has finished drawing.
-            m_IsDrawingPipeFinished = !m_JZeroBoard.Draw(g, width, height, backgroundColour1, backgroundColour2, trueColour1, trueColour2, falseColour1, falseColour2, out int newAnimationCounterStep, out conditionResult,m_AnimationCounter);
+            m_IsDrawingPipeFinished = !m_JZeroBoard.Draw(g, width, height, backgroundColour1, backgroundColour2, trueColour1, trueColour2, falseColour1, falseColour2, out int conditionBoardRight, out conditionResult,m_AnimationCounter);
             if (m_IsDrawingPipeFinished)
             {   
                 m_IsAnimationPlaying = false;                                
                 // The jump board is drawn only when the condition holds. Otherwise the animation
                 // ends with the zero board.
                 if (conditionResult)
-                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, newAnimationCounterStep+10, m_AnimationTextCounter);
+                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, conditionBoardRight+10, m_AnimationTextCounter);
             }
 
             return m_IsAnimationPlaying;

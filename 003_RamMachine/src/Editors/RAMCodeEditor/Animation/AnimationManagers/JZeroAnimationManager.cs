@@ -57,10 +57,10 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                 case StageMemoryAnimation:
                     // A false result means the pipe animation has finished, which GoToNextFrame
                     // uses to move on.
-                    m_LastResultInThisStage = m_ProcessorToMemoryPipeAnimation.DrawAnimation(g, width, height, PipeConditionColour, (Integer)0, false);
+                    m_LastResultInThisStage = m_ProcessorToMemoryPipeAnimation.DrawAnimation(g, width, height, PipeConditionColour, 0, false);
                     break;
                 case StageBoardAnimation:
-                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, (Integer)0);
+                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, 0);
                     m_LastResultInThisStage = m_JZeroBoardAnimation.DrawAnimation(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, JumpColour, out m_LastConditionResult);
                     // The board finished and the condition was false, so no jump happens and the
                     // whole animation ends here.
@@ -68,7 +68,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                         return false;
                     break;
                 case StageShowJumpResult:
-                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, (Integer)0);
+                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, 0);
                     int jumpPositionX;
                     // Stages after the board redraw finished parts in full so they stay on screen
                     // while the next part animates.
@@ -77,7 +77,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     m_LastResultInThisStage = m_ProcessorToProgramLinePipeAnimation.DrawAnimation(g, width, height, PipeColour4, m_ProgramLineIndex, false);
                     break;
                 case StageFinish:
-                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, (Integer)0);
+                    m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeConditionColour, 0);
                     int finalJumpPositionX;
                     m_JZeroBoard.DrawAll(g, width, height, ConditionColour1, ConditionColour2, TrueColour1, TrueColour2, FalseColour1, FalseColour2, out finalJumpPositionX, out m_LastConditionResult);
                     m_AnimationHelper.m_JumpBoard.DrawAll(g, width, height, JumpColour, finalJumpPositionX + JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard);

@@ -26,10 +26,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 			var middle2 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenInputTapeAndProgramEditor);
 			var middle3 = new Point(MiddleXBetweenMemoryAndProgramEditor, end.Y);
 
-			Point[] middlePoints;
-			middlePoints = new[] {begin, middle1, middle2, middle3, end};
-
-			return middlePoints;
+			return new[] {begin, middle1, middle2, middle3, end};
 
 		}
 

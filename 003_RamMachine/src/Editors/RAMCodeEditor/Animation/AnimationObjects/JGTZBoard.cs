@@ -38,7 +38,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
         /// </summary>
         protected override bool RealConditionResult
         {
-            get { return m_AnimationHelper.m_Machine.Memory.Accumulator > (Integer)0; }
+            get { return m_AnimationHelper.m_Machine.Memory.Accumulator > 0; }
         }
 
         /// <summary>

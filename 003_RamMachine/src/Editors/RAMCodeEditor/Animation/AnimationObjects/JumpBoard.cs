@@ -43,13 +43,10 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 
         private bool Draw(Graphics g, int width, int height, Color backgroundColour, int offsetX, int animationStep, bool drawAll)
         {
-            int standardPipeY = m_AnimationHelper.m_YTopToShowJumpBoards;
-            int standardPipeX = offsetX;
-
-            int boardTop = standardPipeY + m_BoardBorderMargin;
+            int boardTop = m_AnimationHelper.m_YTopToShowJumpBoards + m_BoardBorderMargin;
             int boardBottom = m_AnimationHelper.m_YBottomToShowJumpBoards - m_BoardBorderMargin;
 
-            Rectangle drawRectangle = new Rectangle(standardPipeX, boardTop, m_JumpTextWidth + m_JumpTextMargin * 2, boardBottom - boardTop);
+            Rectangle drawRectangle = new Rectangle(offsetX, boardTop, m_JumpTextWidth + m_JumpTextMargin * 2, boardBottom - boardTop);
 
             int textXPosition = drawRectangle.Left + m_JumpTextMargin;
             // Centres the text vertically. For example, a board 60 high with text 20 high puts the

@@ -141,10 +141,9 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             for (int pointIndex = 0; pointIndex < firstPartLength; pointIndex++)
                 transferedPoints[pointIndex] = pipehapePoints[pointIndex];
 
-            int originalPointsLength = pipehapePoints.Length;
             // Index where the copied tail begins; for example, with 6 required points this is 11 -
             // 3 = 8, so points 8, 9 and 10 are copied.
-            int tailIndex = originalPointsLength - firstPartLength;
+            int tailIndex = pipehapePoints.Length - firstPartLength;
             for (int pointIndex = 0; pointIndex < firstPartLength; pointIndex++)
                 transferedPoints[firstPartLength + pointIndex] = pipehapePoints[tailIndex++];
 

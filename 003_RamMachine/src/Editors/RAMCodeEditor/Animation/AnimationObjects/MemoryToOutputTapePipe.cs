@@ -34,12 +34,10 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, MiddleYBetweenOutputTapeAndProgramEditor);
             Point middlePoint3 = new Point(outputTapeFieldPoint.X, MiddleYBetweenOutputTapeAndProgramEditor);
 
-            Point[] points = new Point[]
+            return new Point[]
             {
                 memoryRowPoint, middlePoint1, middlePoint2, middlePoint3, outputTapeFieldPoint
             };
-
-            return points;
         }
 
         protected override Point[] GetShapePointsOfPipe(Point[] middlePoints, int getFirstSegmentsCount, int customPathRadius)

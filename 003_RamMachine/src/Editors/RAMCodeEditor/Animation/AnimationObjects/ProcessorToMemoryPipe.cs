@@ -31,13 +31,12 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             Point middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor,argumentPosition.Y);
             Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, memoryControlPosition.Y);
 
-            Point[] centerPoints = new[]{
+            return new[]{
                 argumentPosition,
                 middlePoint1,
                 middlePoint2,
                 memoryControlPosition
             };
-            return centerPoints;
         }
 
         /// <summary>

@@ -29,14 +29,13 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor,MiddleYBetweenOutputTapeAndProgramEditor );
             Point middlePoint3 = new Point(outputTapeFieldPosition.X,MiddleYBetweenOutputTapeAndProgramEditor);
 
-            Point[] centerPoints = new[]{
+            return new[]{
                 argumentPosition,
                 middlePoint1,
                 middlePoint2,
                 middlePoint3,
                 outputTapeFieldPosition,
             };
-            return centerPoints;
         }
 
 

@@ -20,9 +20,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
             }
             Point middlePoint1 = new Point(MiddleXBetweenMemoryAndProgramEditor, startPoint.Y);
             Point middlePoint2 = new Point(MiddleXBetweenMemoryAndProgramEditor, processorPoint.Y);
-            Point[] points;
-            points = new Point[] { startPoint, middlePoint1, middlePoint2, processorPoint };
-            return points;
+            return new Point[] { startPoint, middlePoint1, middlePoint2, processorPoint };
         }
         /// <summary>
         /// The outline runs along the top side out to the processor tip (points 0-4), then back

@@ -144,7 +144,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     // The wait stage lasts while the delay counter is below 5, and the counter is
                     // advanced in GoToNextFrame.
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 2:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
@@ -178,7 +178,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     break;
                 case 1:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 2:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
@@ -189,7 +189,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                 case 3:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     m_AnimationHelper.m_MemoryToMemoryPipe.DrawAll(g, width, height, PipeColour3, m_MemoryAddress1, m_MemoryAddress2);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 4:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);

@@ -55,7 +55,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     // Holds the first pipe for 5 frames; the stage moves on when the counter
                     // reaches 5 in GoToNextFrame.
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
 
                 case 2:
@@ -80,7 +80,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
 
                 case 1:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
 
                 case 2:
@@ -91,7 +91,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                 case 3:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     m_AnimationHelper.m_MemoryToMemoryPipe.DrawAll(g, width, height, PipeColour3, m_MemoryAddress1, m_MemoryAddress2);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
 
                 case 4:

@@ -121,7 +121,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     // The finished pipe is held for five frames. m_DelayCounter counts 0 to 5
                     // while GoToNextFrame increments it, then the stage ends.
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 2:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
@@ -142,7 +142,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                     break;
                 case 1:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 2:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
@@ -153,7 +153,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
                 case 3:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);
                     m_AnimationHelper.m_MemoryToMemoryPipe.DrawAll(g, width, height, PipeColour3, m_MemoryAddress1, m_MemoryAddress2);
-                    m_LastResultInThisStage = m_DelayCounter < 5;
+                    m_LastResultInThisStage = m_DelayCounter < m_DelayAfterAnimatingMiddlePipe;
                     break;
                 case 4:
                     m_AnimationHelper.m_ProcessorToMemoryPipe.DrawAll(g, width, height, PipeColour2, m_MemoryAddress1);

@@ -54,7 +54,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
             int textYPosition = ((drawRectangle.Height - m_JumpTextHeigth) >> 1) + drawRectangle.Top;
 
             Rectangle shadowRectangle = drawRectangle;
-            shadowRectangle.Offset(2, 2);
+            shadowRectangle.Offset(AnimationHelper.m_ShadowOffset, AnimationHelper.m_ShadowOffset);
             g.FillRectangle(ShadowColour, shadowRectangle);
 
             SolidBrush bgBrush = new SolidBrush(backgroundColour);

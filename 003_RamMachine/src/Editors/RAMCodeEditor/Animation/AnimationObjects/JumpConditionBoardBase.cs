@@ -114,7 +114,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
 
             // Shadow
             Rectangle shadow = boardBackground;
-            shadow.Offset(2, 2);
+            shadow.Offset(AnimationHelper.m_ShadowOffset, AnimationHelper.m_ShadowOffset);
             g.FillRectangle(ShadowColour, shadow);
 
             // Backgroud condition

@@ -58,7 +58,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects {
         }
         protected int PathRadius {
             get {
-                return 8;
+                return AnimationHelper.m_PathRadius;
             }
         }
         protected RAMCodeEditor Editor {

@@ -28,7 +28,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
                 // The jump board is drawn only when the condition holds. Otherwise the animation
                 // ends with the zero board.
                 if (conditionResult)
-                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, conditionBoardRight+10, m_AnimationTextCounter);
+                    m_IsAnimationPlaying = JumpBoard.Draw(g, width, height, jumpColour, conditionBoardRight+JGTZBoardAnimation.m_XSpaceBetweenConditionBoardAndJumpBoard, m_AnimationTextCounter);
             }
 
             return m_IsAnimationPlaying;

@@ -8,7 +8,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
     /// Draws the "Jump!" board between the jump-board top and bottom limits. It has no pipe shape,
     /// so the pipe overrides return null and zero.
     /// </summary>
-    public unsafe class JumpBoard : PipeBase
+    public class JumpBoard : PipeBase
     {
         public JumpBoard(AnimationHelper animationHelper)
             : base(animationHelper)

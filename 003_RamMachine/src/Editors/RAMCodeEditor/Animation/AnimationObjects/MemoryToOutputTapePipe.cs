@@ -8,7 +8,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
     /// A pipe from a memory row to the current output-tape field, routed through five centre
     /// points.
     /// </summary>
-    public unsafe class MemoryToOutputTapePipe : PipeBase
+    public class MemoryToOutputTapePipe : PipeBase
     {
         public MemoryToOutputTapePipe(AnimationHelper animationHelper)
             : base(animationHelper)

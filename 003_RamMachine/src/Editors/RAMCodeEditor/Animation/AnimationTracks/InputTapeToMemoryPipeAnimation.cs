@@ -6,7 +6,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
     /// <summary>
     /// Draws the pipe from the input tape to a memory cell, then optionally animates text along it.
     /// </summary>
-    public unsafe class InputTapeToMemoryPipeAnimation : PipeAnimationBase
+    public class InputTapeToMemoryPipeAnimation : PipeAnimationBase
     {
         public InputTapeToMemoryPipeAnimation(AnimationHelper animationHelper, GetAnimationTextDelegate GetAnimationText)
             : base(animationHelper, GetAnimationText)

@@ -6,7 +6,7 @@ namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks
     /// <summary>
     /// Draws the pipe from a program line to a memory cell, then optionally animates text along it.
     /// </summary>
-    public unsafe class ProgramLineToMemoryPipeAnimation : PipeAnimationBase
+    public class ProgramLineToMemoryPipeAnimation : PipeAnimationBase
     {
         public ProgramLineToMemoryPipeAnimation(AnimationHelper animationHelper, GetAnimationTextDelegate GetAnimationText)
             : base(animationHelper, GetAnimationText)

@@ -631,7 +631,7 @@ namespace RamMachine
 		{
 			get
 			{
-				return (Infragistics.Win.UltraWinDock.DockableControlPane)ultraDockManager1.ControlPanes[this.ComplexityReport];
+				return ultraDockManager1.ControlPanes[this.ComplexityReport];
 			}
 		}
 

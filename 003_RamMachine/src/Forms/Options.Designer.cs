@@ -133,8 +133,8 @@ namespace RamMachine.Forms {
 			Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance23 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("Band 0", -1);
-			Infragistics.Win.UltraWinGrid.UltraGridColumn resourceUltraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ID");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("Language");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ID");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("Language");
 			Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn1 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ID");
 			Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("Language");
 			Infragistics.Win.Appearance appearance19 = new Infragistics.Win.Appearance();
@@ -1655,21 +1655,21 @@ namespace RamMachine.Forms {
 			ultraGridBand1.AddButtonCaption = resources.GetString("ultraGridBand1.AddButtonCaption");
 			ultraGridBand1.AddButtonToolTipText = resources.GetString("ultraGridBand1.AddButtonToolTipText");
 			ultraGridBand1.ColHeadersVisible = false;
-			resourceUltraGridColumn1.Format = resources.GetString("ultraGridColumn1.Format");
-			resourceUltraGridColumn1.Header.Caption = resources.GetString("resource.Caption");
-			resourceUltraGridColumn1.Header.VisiblePosition = 0;
-			resourceUltraGridColumn1.Hidden = true;
-			resourceUltraGridColumn1.MaskInput = resources.GetString("ultraGridColumn1.MaskInput");
-			resourceUltraGridColumn1.NullText = resources.GetString("ultraGridColumn1.NullText");
-			ultraGridColumn1.Format = resources.GetString("ultraGridColumn2.Format");
-			ultraGridColumn1.Header.Caption = resources.GetString("resource.Caption1");
-			ultraGridColumn1.Header.VisiblePosition = 1;
-			ultraGridColumn1.MaskInput = resources.GetString("ultraGridColumn2.MaskInput");
-			ultraGridColumn1.NullText = resources.GetString("ultraGridColumn2.NullText");
-			ultraGridColumn1.Width = 141;
+			ultraGridColumn1.Format = resources.GetString("ultraGridColumn1.Format");
+			ultraGridColumn1.Header.Caption = resources.GetString("resource.Caption");
+			ultraGridColumn1.Header.VisiblePosition = 0;
+			ultraGridColumn1.Hidden = true;
+			ultraGridColumn1.MaskInput = resources.GetString("ultraGridColumn1.MaskInput");
+			ultraGridColumn1.NullText = resources.GetString("ultraGridColumn1.NullText");
+			ultraGridColumn2.Format = resources.GetString("ultraGridColumn2.Format");
+			ultraGridColumn2.Header.Caption = resources.GetString("resource.Caption1");
+			ultraGridColumn2.Header.VisiblePosition = 1;
+			ultraGridColumn2.MaskInput = resources.GetString("ultraGridColumn2.MaskInput");
+			ultraGridColumn2.NullText = resources.GetString("ultraGridColumn2.NullText");
+			ultraGridColumn2.Width = 141;
 			ultraGridBand1.Columns.AddRange(new object[] {
-															 resourceUltraGridColumn1,
-															 ultraGridColumn1});
+															 ultraGridColumn1,
+															 ultraGridColumn2});
 			ultraGridBand1.SummaryFooterCaption = resources.GetString("ultraGridBand1.SummaryFooterCaption");
 			this.cmbLanguage.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
 			this.cmbLanguage.DisplayMember = "Language";

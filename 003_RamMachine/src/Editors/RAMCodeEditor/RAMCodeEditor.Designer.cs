@@ -33,7 +33,7 @@ namespace RamMachine.Editors.RAMCodeEditor
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(RamMachine.Editors.RAMCodeEditor.RAMCodeEditor));
-			Infragistics.Win.UltraWinDataSource.UltraDataColumn veCommentColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ID");
+			Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn1 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ID");
 			Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
@@ -322,7 +322,7 @@ namespace RamMachine.Editors.RAMCodeEditor
 			// ultraDataSource1
 			// 
 			this.ultraDataSource1.Band.Columns.AddRange(new object[] {
-																		 veCommentColumn});
+																		 ultraDataColumn1});
 			// 
 			// panelWithMemory
 			// 

@@ -349,8 +349,7 @@ namespace RamMachine.Editors.RAMLanguageEditor
             Structures.Math.Integer a = new Structures.Math.Integer(add1.Text);
             Structures.Math.Integer b = new Structures.Math.Integer(add2.Text);
 
-            RamMachine.Structures.Math.Integer r = a + b;
-            addR.Text = r.ToString();
+            addR.Text = (a + b).ToString();
         }
 
         private void subC_Click(object sender, System.EventArgs e)
@@ -358,8 +357,7 @@ namespace RamMachine.Editors.RAMLanguageEditor
             Structures.Math.Integer a = new Structures.Math.Integer(sub1.Text);
             Structures.Math.Integer b = new Structures.Math.Integer(sub2.Text);
 
-            RamMachine.Structures.Math.Integer r = a - b;
-            subR.Text = r.ToString();
+            subR.Text = (a - b).ToString();
         }
 
         private void mulC_Click(object sender, System.EventArgs e)
@@ -367,8 +365,7 @@ namespace RamMachine.Editors.RAMLanguageEditor
             Structures.Math.Integer a = new Structures.Math.Integer(mul1.Text);
             Structures.Math.Integer b = new Structures.Math.Integer(mul2.Text);
 
-            RamMachine.Structures.Math.Integer r = a * b;
-            mulR.Text = r.ToString();
+            mulR.Text = (a * b).ToString();
         }
 
         private void divC_Click(object sender, System.EventArgs e)
@@ -378,8 +375,7 @@ namespace RamMachine.Editors.RAMLanguageEditor
                 Structures.Math.Integer a = new Structures.Math.Integer(div1.Text);
                 Structures.Math.Integer b = new Structures.Math.Integer(div2.Text);
 
-                RamMachine.Structures.Math.Integer r = a / b;
-                divR.Text = r.ToString();
+                divR.Text = (a / b).ToString();
             }
             catch (System.DivideByZeroException ex)
             {

@@ -4,7 +4,6 @@ using RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects;
 using RamMachine.Editors.RAMCodeEditor.Animation.AnimationTracks;
 using RamMachine.Metadata.RAMElements.Command;
 using RamMachine.Metadata.RAMElements.Instruction;
-using RamMachine.Structures.Math;
 
 namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationManagers
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using RamMachine.Structures.Math;
 
 namespace RamMachine.Editors.RAMCodeEditor.Animation.AnimationObjects
 {
